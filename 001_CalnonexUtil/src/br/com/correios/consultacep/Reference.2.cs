@@ -1,0 +1,10 @@
+namespace Calnonex.Util.br.com.correios.consultacep {
+    using System.Web.Services;
+    using System.Web.Services.Protocols;
+    using System.Xml.Serialization;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.42")]
+    public delegate void QueryCompletedEventHandler(object sender, QueryCompletedEventArgs e);
+}

@@ -1,0 +1,11 @@
+namespace VistoriaPro.Integracao.AnaliseGases
+{
+    /// <summary>
+    /// Emissions regulation the gas limits are judged against.
+    /// </summary>
+    public enum ResolucaoAnaliseGases
+    {
+        Conama7_1993 = 1,
+        Conama418_2009 = 2
+    }
+}

@@ -1,0 +1,13 @@
+namespace VistoriaPro.Integracao
+{
+    /// <summary>
+    /// Supported gas analyzer integrations; the numbers may be stored, so do not renumber.
+    /// </summary>
+    public enum SistemaIntegracaoAnaliseGases
+    {
+        NaproPCMultigas = 0,
+        TecnomotorIgor = 1,
+        Sun = 2,
+        Alfatest = 3,
+    }
+}
