@@ -9,5 +9,8 @@ namespace VistoriaPro.Integracao
         TecnomotorIgor = 1,
         Sun = 2,
         Alfatest = 3,
+        NAPROPC_Multigas = NaproPCMultigas,
+        Tecnomotor_Valise = TecnomotorIgor,
+        Alfatest_All_Gas_CGM = Alfatest,
     }
 }

@@ -12,5 +12,9 @@ namespace VistoriaPro.Integracao
         NaproPCMultigas = 1,
         UniversalMaquinas = 2,
         TopEletro = 3,
+        Napro = NaproPCMultigas,
+        NAPRO = NaproPCMultigas,
+        Universal = UniversalMaquinas,
+        BEISSBARTH = Beissbarth,
     }
 }

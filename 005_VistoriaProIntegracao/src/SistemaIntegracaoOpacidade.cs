@@ -8,5 +8,7 @@ namespace VistoriaPro.Integracao
         NaproNA9000 = 0,
         TecnomotorIgor = 1,
         Sun = 2,
+        Napro = NaproNA9000,
+        Tecnomotor = TecnomotorIgor,
     }
 }

@@ -56,7 +56,7 @@ namespace VistoriaPro.Integracao.AnaliseGases
             string diluicaoMarchaAltaGnv = "Fator de Diluição Acelerado=";
             string coMarchaAltaGnv = "Co Corrigido Acelerado=";
             string coMarchaLentaGnv = "Co Corrigido Marcha lenta=";
-            string resultado = "Resultado do primeiro teste";
+            string resultado = "Resultado do primeiro teste=";
 
             // The first "[Resultado do Teste]" section is taken as natural gas and the second as
             // liquid fuel; a third header switches back to no section, since lendoGnv is then true

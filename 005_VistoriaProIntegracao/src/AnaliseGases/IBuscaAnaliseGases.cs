@@ -1,9 +1,13 @@
 using System.Collections.Generic;
-namespace VistoriaPro.Integracao.AnaliseGases {
+
+namespace VistoriaPro.Integracao.AnaliseGases
+{
     /// <summary>
-    /// Returns the gas readings for a plate, or null when none are found.
+    /// Returns analyzer results for a vehicle plate; implementations may return null when the file
+    /// is not a valid result.
     /// </summary>
-    interface IBuscaAnaliseGases {
+    public interface IBuscaAnaliseGases
+    {
         IEnumerable<DadosAnaliseGases> Buscar(string placa);
     }
 }

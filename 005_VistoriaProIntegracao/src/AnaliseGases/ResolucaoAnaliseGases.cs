@@ -6,6 +6,8 @@ namespace VistoriaPro.Integracao.AnaliseGases
     public enum ResolucaoAnaliseGases
     {
         Conama7_1993 = 1,
-        Conama418_2009 = 2
+        Conama418_2009 = 2,
+        Resolucao418Normativa06 = Conama418_2009,
+        Resolucao448 = 3
     }
 }

@@ -6,6 +6,7 @@ namespace VistoriaPro.Integracao.AnaliseGases
     public enum TipoAnaliseGases
     {
         CombustivelLiquido = 1,
-        GNV = 2
+        GNV = 2,
+        CICLO = CombustivelLiquido
     }
 }

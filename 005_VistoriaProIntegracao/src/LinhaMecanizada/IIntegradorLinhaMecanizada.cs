@@ -1,12 +1,13 @@
-namespace VistoriaPro.Integracao.LinhaMecanizada {
+namespace VistoriaPro.Integracao.LinhaMecanizada
+{
     /// <summary>
-    /// Common contract for the test-line readers.
+    /// Imports inspection line data for a plate and exports data to a folder with the given file
+    /// extension.
     /// </summary>
-    internal interface IIntegradorLinhaMecanizada {
+    public interface IIntegradorLinhaMecanizada
+    {
         DadosLinhaMecanizada Importar(string placa);
-        /// <summary>
-        /// All readers shown here throw NotSupportedException.
-        /// </summary>
-        string Exportar(DadosLinhaMecanizada entrada,string pasta,string extensao);
+
+        string Exportar(DadosLinhaMecanizada entrada, string pasta, string extensao);
     }
 }

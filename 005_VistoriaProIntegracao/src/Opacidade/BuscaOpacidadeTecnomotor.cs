@@ -49,7 +49,7 @@ namespace VistoriaPro.Integracao.Opacidade
         {         
             var opacidade = new Opacidade();
             // The order number is zero-padded to 7 digits, so order 123 maps to O_0000123.txt.
-            var arquivoOpacidade = path + "\\O_" + os.ToString().PadLeft(7,'0') + ".txt";
+            var arquivoOpacidade = Path.Combine(path, "O_" + os.ToString().PadLeft(7,'0') + ".txt");
             if (File.Exists(arquivoOpacidade))
             {
                 var medidas = new List<decimal?>();
@@ -134,13 +134,13 @@ namespace VistoriaPro.Integracao.Opacidade
             Opacidade ret = null;
             DateTime? dtCurrent = null;
             var files1 = from file in Directory.GetFiles(path)
-                         where file.Contains("\\OS_")
+                         where file.Contains(Path.Combine(path, "OS_"))
                          select file;
             foreach (var arquivo in files1)
             {
                 // The order number is taken from the file name; a name that is not a number after
                 // OS_ makes int.Parse throw.
-                int os = int.Parse(arquivo.Replace(this.path, string.Empty).Replace("\\OS_", string.Empty).Replace(".txt", string.Empty));
+                int os = int.Parse(arquivo.Replace(Path.Combine(this.path, "OS_"), string.Empty).Replace(".txt", string.Empty));
                 DateTime dt;
                 string placaArquivo = placaArquivoOSTecnomotor(arquivo, out dt);
                 if (placa == placaArquivo && (!dtCurrent.HasValue || dtCurrent < dt))

@@ -5,6 +5,6 @@ namespace VistoriaPro.Integracao.Opacidade
     /// </summary>
     public interface IBuscaOpacidade
     {
-        global::VistoriaPro.Opacidade Buscar(string placa);
+        Opacidade Buscar(string placa);
     }
 }
