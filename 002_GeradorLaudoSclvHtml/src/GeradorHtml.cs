@@ -39,9 +39,8 @@ namespace GeradorLaudoSclvHtml
         {
             try
             {
-                // Folder and name are joined with a backslash. If the folder does not exist, the
-                // write throws and null is returned.
-                var filePath = folderPath + "\\" + fileName;
+                // If the folder does not exist, the write throws and null is returned.
+                var filePath = Path.Combine(folderPath, fileName);
 
                 File.WriteAllText(filePath, content, encoding);
 
@@ -59,7 +58,7 @@ namespace GeradorLaudoSclvHtml
         {
             try
             {
-                var filePath = folderPath + "\\" + fileName;
+                var filePath = Path.Combine(folderPath, fileName);
 
                 File.WriteAllBytes(filePath, content);
 

@@ -25,7 +25,7 @@ namespace GeradorLaudoSiscsvHtml
         {
             try
             {
-                string path = folderPath + @"\" + fileName;
+                string path = Path.Combine(folderPath, fileName);
                 File.WriteAllText(path, content, encoding);
                 return path;
             }
@@ -39,7 +39,7 @@ namespace GeradorLaudoSiscsvHtml
         {
             try
             {
-                string path = folderPath + @"\" + fileName;
+                string path = Path.Combine(folderPath, fileName);
                 File.WriteAllBytes(path, content);
                 return path;
             }
@@ -174,7 +174,7 @@ namespace GeradorLaudoSiscsvHtml
                 laudoReprovado = laudoReprovado.Replace("[page_count]", "Página 2 de 2");
                 laudoReprovado = laudoReprovado.Replace("[Situacao]", "REPROVADO");
                 laudoReprovado = laudoReprovado.Replace("[SituacaoStyle]", "reprovado");
-                laudoReprovado = laudoReprovado.Replace("[logoDetranBA]", imageDetranBAPath);
+                laudoReprovado = laudoReprovado.Replace("[logoDetranBA]", logoPath);
                 laudoReprovado = laudoReprovado.Replace("[logo_situacao]", imagemSituacaoPath);
                 laudoReprovado = laudoReprovado.Replace("[DataHoraVistoria]", entrada.Vistoria.DataHoraVistoria);
                 laudoReprovado = laudoReprovado.Replace("[DataValidadeLaudo]", entrada.Documento.DataValidade);
