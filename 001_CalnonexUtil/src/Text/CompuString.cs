@@ -92,7 +92,7 @@ namespace Calnonex.Util.Text
             // An empty string returns null, not an empty array.
             if (sHexString.Length > 0)
             {
-                int c = 1;
+                int c = 0;
                 // Half the length, rounded down.
                 int outLen = sHexString.Length / 2;
                 byte[] bOut = new byte[outLen];
@@ -116,7 +116,7 @@ namespace Calnonex.Util.Text
             StringBuilder sb = new StringBuilder();
             string tmp = "";
 
-            for (int i = 0; i < sMine.Length - 1; i++)
+            for (int i = 0; i < sMine.Length; i++)
             {
                 if (sMine[i].ToString() != "*")
                 {

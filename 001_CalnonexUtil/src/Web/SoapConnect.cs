@@ -76,6 +76,7 @@ namespace Calnonex.Util.Web
             // Every single quote is replaced, including any inside strData or the extra
             // attributes.
             sbEnvio = sbEnvio.Replace("'", chAspa.ToString());
+            strData = sbEnvio.ToString();
 
             webRequest = (HttpWebRequest)WebRequest.Create(new Uri(strUrl));
 
