@@ -1,6 +1,5 @@
 using System;
 using VistoriaPro.PELSATRA.Negocio.Enums;
-using A = VistoriaPro.PELSATRA.Negocio.Auxiliares;
 
 namespace VistoriaPro.PELSATRA.Negocio
 {

@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using VistoriaPro.Negocio;
-using VistoriaPro.Modelo;
-using VistoriaPro.Uteis;
 
 namespace VistoriaPro.PELSATRA.Negocio
 {
@@ -69,7 +66,7 @@ namespace VistoriaPro.PELSATRA.Negocio
         static void PopularCaracteristicas(InspecaoCSVSerpro inspecao, List<DadoEspecificoCSV> dadosEspecificosSelecionados, List<InspecaoVeiculoCaracteristica> caracteristicas)
         {
             // Reassessed data, when present, takes precedence over the selected data.
-            var dadosEspecificos = inspecao.DadosEspecificosReavaliado.Count > 0 ? inspecao.DadosEspecificosReavaliado : dadosEspecificosSelecionados;
+            var dadosEspecificos = inspecao.DadosEspecificosConsultaPorNumero.Count > 0 ? inspecao.DadosEspecificosConsultaPorNumero : dadosEspecificosSelecionados;
 
             foreach (var item in dadosEspecificos)
                 AdicionarCaracteristica(caracteristicas, item);

@@ -5,6 +5,8 @@ using VistoriaPro.PELSATRA.Servicos;
 
 namespace VistoriaPro.PELSATRA.Negocio
 {
+    using UGC = VistoriaPro.PELSATRA.Servicos.UGC;
+
     /// <summary>
     /// Body type as held locally. Codigo links it to the central service and to the CodCarrocaria
     /// column.

@@ -1,8 +1,9 @@
-using UGC=VistoriaPro.PELSATRA.Servicos.UGC;
 using PERSIST=VistoriaPro.PELSATRA.Negocio.Persistencia;
 
 namespace VistoriaPro.PELSATRA.Negocio
 {
+    using UGC=VistoriaPro.PELSATRA.Servicos.UGC;
+
     public class CategoriaLIT
     {
         /// <summary>

@@ -5,6 +5,8 @@ using VistoriaPro.PELSATRA.Servicos;
 
 namespace VistoriaPro.PELSATRA.Negocio
 {
+    using UGC = VistoriaPro.PELSATRA.Servicos.UGC;
+
     public class CategoriaVeiculo
     {
         /// <summary>

@@ -3,10 +3,11 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
 using VistoriaPro.PELSATRA.Negocio.Persistencia;
-using UGC = VistoriaPro.PELSATRA.Servicos.UGC;
 
 namespace VistoriaPro.PELSATRA.Negocio
 {
+    using UGC = VistoriaPro.PELSATRA.Servicos.UGC;
+
     /// <summary>
     /// Customer record. Each public Grava method copies fields from its source and then writes a
     /// row matched by CPF or CNPJ.

@@ -17,7 +17,7 @@ namespace VistoriaPro.PELSATRA.Negocio
         {
         }
 
-        public Combustivel(Servicos.ZALDENEX.Combustivel c)
+        public Combustivel(Servicos.UGC.Combustivel c)
         {
             Codigo = c.Codigo;
             Nome = c.Nome;
@@ -35,6 +35,11 @@ namespace VistoriaPro.PELSATRA.Negocio
         {
             c.CodCombustivel = Codigo;
             c.Nome = Nome;
+        }
+
+        public Servicos.UGC.Combustivel ConverteUGC()
+        {
+            return new Servicos.UGC.Combustivel { Codigo = Codigo, Nome = Nome };
         }
 
         public Servicos.ZALDENEX.Combustivel ConverteZALDENEX()
@@ -80,7 +85,7 @@ namespace VistoriaPro.PELSATRA.Negocio
         /// Upserts by code: an existing row with the same code gets the new name, any other code is
         /// inserted. A null array does nothing.
         /// </summary>
-        public static void Grava(Servicos.ZALDENEX.Combustivel[] combustiveis)
+        public static void Grava(Servicos.UGC.Combustivel[] combustiveis)
         {
             if(combustiveis != null)
             {

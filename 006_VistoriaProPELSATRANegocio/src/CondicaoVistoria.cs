@@ -1,10 +1,11 @@
 using System.Collections.Generic;
 using System.Linq;
 using PERSIST=VistoriaPro.PELSATRA.Negocio.Persistencia;
-using UGC=VistoriaPro.PELSATRA.Servicos.UGC;
 
 namespace VistoriaPro.PELSATRA.Negocio
 {
+    using UGC=VistoriaPro.PELSATRA.Servicos.UGC;
+
     /// <summary>
     /// An inspection condition is identified by CodGrupo, CodItem and Codigo together, not by
     /// Codigo alone.

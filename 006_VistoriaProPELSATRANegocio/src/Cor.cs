@@ -17,7 +17,7 @@ namespace VistoriaPro.PELSATRA.Negocio
         {
         }
 
-        public Cor(Servicos.ZALDENEX.Cor c)
+        public Cor(Servicos.UGC.Cor c)
         {
             Codigo = c.Codigo;
             Nome = c.Nome;
@@ -35,6 +35,11 @@ namespace VistoriaPro.PELSATRA.Negocio
         {
             c.CodCor = Codigo;
             c.Nome = Nome;
+        }
+
+        public Servicos.UGC.Cor ConverteUGC()
+        {
+            return new Servicos.UGC.Cor { Codigo = Codigo, Nome = Nome };
         }
 
         public Servicos.ZALDENEX.Cor ConverteZALDENEX()
@@ -79,7 +84,7 @@ namespace VistoriaPro.PELSATRA.Negocio
         /// Upserts by code: a matching row gets the new name, other codes are inserted. A null
         /// array does nothing.
         /// </summary>
-        public static void Grava(Servicos.ZALDENEX.Cor[] cores)
+        public static void Grava(Servicos.UGC.Cor[] cores)
         {
             if (cores != null)
             {

@@ -108,7 +108,7 @@ namespace VistoriaPro.PELSATRA.Negocio
         {
             using (var _contexto = new Negocio.Persistencia.VistoriaProDataContext())
             {
-                var dados = _contexto.EscopoDadosEspecificoCSVs.Join(_contexto.DadosEspecificoCSVs,
+                var resultado = _contexto.EscopoDadosEspecificoCSVs.Join(_contexto.DadosEspecificoCSVs,
                     escoposDadosEspecificos => escoposDadosEspecificos.CodDadosEspecificoCSV,
                     dados => dados.CodDadosEspecificoCSV,
                     (escoposDadosEspecificos, dados) => new { escoposDadosEspecificos, dados })
@@ -119,7 +119,7 @@ namespace VistoriaPro.PELSATRA.Negocio
                         Nome = h.dados.Nome,
                         Descricao = h.dados.Descricao,
                     }).ToList();
-                return dados;
+                return resultado;
             }
         }
 

@@ -4,9 +4,11 @@ using System.Globalization;
 using System.Linq;
 using VistoriaPro.PELSATRA.Negocio.Enums;
 using VistoriaPro.PELSATRA.Negocio.Persistencia;
+using VistoriaPro.PELSATRA.Negocio.Util;
 using VistoriaPro.PELSATRA.Servicos;
 using VistoriaPro.PELSATRA.Servicos.UGC;
 using VistoriaPro.PELSATRA.Uteis;
+using TipoCSVSerpro = VistoriaPro.PELSATRA.Negocio.Enums.TipoCSVSerpro;
 
 namespace VistoriaPro.PELSATRA.Negocio
 {
@@ -53,7 +55,7 @@ namespace VistoriaPro.PELSATRA.Negocio
                 {
                     // Uses the first letter of the change type description; an empty description
                     // would make Substring throw.
-                    var tipoAlteracaoDescricao = ((TipoAlteracaoPermitidaCSVSerpro)TipoAlteracao).ObterDescricao().Substring(0, 1);
+                    var tipoAlteracaoDescricao = ((TipoAlteracaoPermitidaCSVSerpro)TipoAlteracao).ToDescription().Substring(0, 1);
                     // Example: type letter "A", change code 5, scope 12 "Freios" gives "12 - (A5)
                     // Freios".
                     tipoAlteracaoCodigo = string.Format("({0}{1})", tipoAlteracaoDescricao, CodigoAlteracaoPermitida);

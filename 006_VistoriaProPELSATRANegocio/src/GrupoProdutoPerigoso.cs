@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using A= VistoriaPro.PELSATRA.Negocio.Auxiliares;
 namespace VistoriaPro.PELSATRA.Negocio
 {
     public class GrupoProdutoPerigoso

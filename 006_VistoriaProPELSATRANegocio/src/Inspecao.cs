@@ -5,14 +5,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using VistoriaPro.PELSATRA.Negocio.Enums;
-using VistoriaPro.PELSATRA.Negocio.Inmetro;
 using VistoriaPro.PELSATRA.Negocio.Persistencia;
-using VistoriaPro.PELSATRA.Negocio.Portal;
-using VistoriaPro.PELSATRA.Negocio.Resources;
 using VistoriaPro.PELSATRA.Servicos;
 using VistoriaPro.PELSATRA.Servicos.UGC;
 using VistoriaPro.PELSATRA.Uteis.exception;
-using VistoriaPro.PELSATRA.Uteis.util;
 using VistoriaPro.Integracao;
 using VistoriaPro.Integracao.AnaliseGases;
 using Linq = System.Data.Linq;
@@ -559,7 +555,7 @@ namespace VistoriaPro.PELSATRA.Negocio
         public static InspecaoAnaliseGases Mapear(DadosAnaliseGases e)
         {
             InspecaoAnaliseGases i = new InspecaoAnaliseGases();
-            i.Tipo = e.Tipo;
+            i.Tipo = (Enums.TipoAnaliseGases)e.Tipo;
             i.RotacaoMarchaLenta = e.RotacaoMarchaLenta;
             i.RotacaoMarchaAlta = e.RotacaoMarchaAlta;
             i.HCMarchaLenta = e.HCMarchaLenta;

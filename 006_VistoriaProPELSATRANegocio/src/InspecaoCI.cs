@@ -3,16 +3,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Security;
 using System.Windows.Forms;
-using Calnonex.Util.Extensoes;
 using Ionic.Zip;
-using UGC.Comum.Negocio.Defaults;
 using UGC.Comum.Negocio.Dominio;
-using VistoriaPro.PELSATRA.Cliente.IGP;
-using VistoriaPro.PELSATRA.Integracao.GNVperpetroAGIR;
 using VistoriaPro.PELSATRA.Negocio.Enums;
-using VistoriaPro.PELSATRA.Negocio.OICRNTRC;
 using VistoriaPro.PELSATRA.Servicos;
-using VistoriaPro.PELSATRA.Utilidades.Negocio;
 using VistoriaPro.PELSATRA.Negocio.Properties;
 
 namespace VistoriaPro.PELSATRA.Negocio
@@ -105,7 +99,7 @@ namespace VistoriaPro.PELSATRA.Negocio
             NumeroCI = i.NumeroCIGlobal;
             NumeroCIConforme = i.NumeroCIConforme;
             NumeroCINaoConforme = i.NumeroCINaoConforme;
-            Tipo = i.Tipo;
+            Tipo = (TipoCI)i.Tipo;
             ReferenciaModelo = i.ReferenciaModelo;
             Modificacao = i.Modificacao;
             Reinspecao = i.Reinspecao;
@@ -705,7 +699,7 @@ namespace VistoriaPro.PELSATRA.Negocio
             i.UsuarioResponsavelTecnico = new Servicos.UGC.UsuarioPortal {Codigo = ResponsavelTecnico.CodUGC.Value};
             i.Renavam = Renavam;
             i.NumeroReinspecao = NumeroReinspecao;
-            i.Tipo = Tipo;
+            i.Tipo = (Servicos.UGC.TipoCI)Tipo;
             i.ReferenciaModelo = ReferenciaModelo;
             i.Modificacao = Modificacao;
             // TipoDado is forced on both vehicles before conversion so current and previous data

@@ -269,7 +269,7 @@ namespace VistoriaPro.PELSATRA.Negocio
             Fabricante = i.Fabricante;
             DataConstrucao = i.DataConstrucao;
             if (i.CidadeConstrucao != null)
-                CidadeConstrucao = Municipio.BuscarTodos().FirstOrDefault(x => x.Codigo == i.CidadeConstrucao.Codigo);
+                CidadeConstrucao = Negocio.Municipio.BuscarTodos().FirstOrDefault(x => x.Codigo == i.CidadeConstrucao.Codigo);
             Equipamento = i.Equipamento;
             NumeroSerie = i.NumeroSerie;
             NumeroFrota = i.NumeroFrota;

@@ -7,7 +7,6 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using VistoriaPro.PELSATRA.Negocio.Enums;
-using VistoriaPro.PELSATRA.Negocio.Extensoes;
 using VistoriaPro.PELSATRA.Negocio.Persistencia;
 using VistoriaPro.PELSATRA.Negocio.Properties;
 using VistoriaPro.PELSATRA.Servicos;
@@ -19,6 +18,8 @@ using NumeroChassi = UGC.Comum.Negocio.Dominio.NumeroChassi;
 using TipoAnaliseGases = VistoriaPro.PELSATRA.Negocio.Enums.TipoAnaliseGases;
 using TipoCIV = VistoriaPro.PELSATRA.Negocio.Enums.TipoCIV;
 using UsuarioPortal = VistoriaPro.PELSATRA.Servicos.UGC.UsuarioPortal;
+using TipoDadosVeiculo = VistoriaPro.PELSATRA.Negocio.Enums.TipoDadosVeiculo;
+using SituacaoInspecaoMovel = VistoriaPro.PELSATRA.Negocio.Enums.SituacaoInspecaoMovel;
 
 #endregion
 
@@ -810,7 +811,7 @@ namespace VistoriaPro.PELSATRA.Negocio
                         Anexado = false,
                     };
 
-                    var fotoTraseira = contexto.InspecaoFotos.FirstOrDefault(x => x.CodInspecao == inspecaoCiv.CodInspecao && x.CodTipoFotoInspecao == (int)TipoFotoInspecao.Traseira);
+                    var fotoTraseira = contexto.InspecaoFotos.FirstOrDefault(x => x.CodInspecao == inspecaoCiv.CodInspecao && x.CodTipoFotoInspecao == (int)TipoCategoriaFoto.Traseira);
                     if (fotoTraseira != null) inspecaoMovel.FotoTraseira = Imagem.BytesToImage(fotoTraseira.Foto.ToArray());
 
                     retorno.Add(inspecaoMovel);

@@ -4,10 +4,17 @@ using System.Linq;
 using System.Text;
 using VistoriaPro.PELSATRA.Negocio.Enums;
 using VistoriaPro.PELSATRA.Negocio.Persistencia;
+using VistoriaPro.PELSATRA.Servicos;
 using VistoriaPro.PELSATRA.Servicos.UGC;
 using VistoriaPro.PELSATRA.Uteis.exception;
 using VistoriaPro.PELSATRA.Uteis;
 using VistoriaPro.PELSATRA.Negocio.Properties;
+using TipoCSV = VistoriaPro.PELSATRA.Negocio.Enums.TipoCSV;
+using SituacaoCSV = VistoriaPro.PELSATRA.Negocio.Enums.SituacaoCSV;
+using TipoAnaliseGases = VistoriaPro.PELSATRA.Negocio.Enums.TipoAnaliseGases;
+using TipoDadosVeiculo = VistoriaPro.PELSATRA.Negocio.Enums.TipoDadosVeiculo;
+using SituacaoInspecaoMovel = VistoriaPro.PELSATRA.Negocio.Enums.SituacaoInspecaoMovel;
+using Certificado = VistoriaPro.PELSATRA.Negocio.Enums.Certificado;
 
 namespace VistoriaPro.PELSATRA.Negocio
 {
@@ -430,6 +437,21 @@ namespace VistoriaPro.PELSATRA.Negocio
            Escopos = escopos;
         }
 
+        public void CopiarInspecaoAnterior()
+        {
+            using (var data = new VistoriaProDataContext())
+            {
+                // Reuses the newest record for the same plate inspected within 30 days before this
+                // inspection's date, and only when it did not conform.
+                var ins = data.InspecaoCSVs.OrderByDescending(i => i.CodInspecao).FirstOrDefault(i => i.Inspecao.InspecaoVeiculo.First(v => v.CodTipoDadosVeiculo == (int)TipoDadosVeiculo.Atuais).Placa == (string)InspecaoMovelCSV.PlacaLogica && i.Inspecao.DataInspecao > this.DataInspecao.AddDays(-30));
+                if (ins != null && !ins.Inspecao.Conforme)
+                {
+                    CarregaAnterior(ins);
+                    CarregouAnterior = true;
+                }
+            }
+        }
+
         /// <summary>
         /// Copies owner and vehicle data from a previous inspection. Measurements are taken only
         /// from approved results; type-specific data only when the current type matches.
@@ -850,7 +872,7 @@ namespace VistoriaPro.PELSATRA.Negocio
             VerificaNaoConformidade();
         }
 
-        public void CorrigeChassi(VistoriaPro.UGC.Comum.Negocio.Dominio.NumeroChassi chassi)
+        public void CorrigeChassi(UGC.Comum.Negocio.Dominio.NumeroChassi chassi)
         {
             // An inspection that has not been saved yet (Codigo 0) persists the correction on the
             // capture; a saved one only changes it in memory.
@@ -1535,12 +1557,12 @@ namespace VistoriaPro.PELSATRA.Negocio
                                 // The value is tried first as a CPF, then as a CNPJ; whichever
                                 // matches clears the other. If neither matches, both keep their
                                 // current values.
-                                if (VistoriaPro.UGC.Comum.Negocio.Dominio.NumeroCPF.Validar(cpf_cnpj))
+                                if (UGC.Comum.Negocio.Dominio.NumeroCPF.Validar(cpf_cnpj))
                                 {
                                     CPF = cpf_cnpj;
                                     CNPJ = null;
                                 }
-                                else if (VistoriaPro.UGC.Comum.Negocio.Dominio.NumeroCNPJ.Validar(cpf_cnpj))
+                                else if (UGC.Comum.Negocio.Dominio.NumeroCNPJ.Validar(cpf_cnpj))
                                 {
                                     CNPJ = cpf_cnpj;
                                     CPF = null;
@@ -1557,7 +1579,7 @@ namespace VistoriaPro.PELSATRA.Negocio
                             if (!dr.IsDBNull(dr.GetOrdinal("CEP")))
                             {
                                 var cep = dr["CEP"].ToString();
-                                if (VistoriaPro.UGC.Comum.Negocio.Dominio.NumeroCEP.Validar(cep))
+                                if (UGC.Comum.Negocio.Dominio.NumeroCEP.Validar(cep))
                                 {
                                     CEP = cep;
                                 }
@@ -1844,7 +1866,7 @@ namespace VistoriaPro.PELSATRA.Negocio
             return new InspecaoCSV(i);
         }
 
-        public static List<VistoriaPro.PELSATRA.Servicos.UGC.InspecaoCSV> Buscar(DateTime dtInicial, DateTime dtFinal, int codigoCSV, int codigoAutorizacao, NumeroPlaca placa, VistoriaPro.UGC.Comum.Negocio.Dominio.NumeroChassi chassi)
+        public static List<VistoriaPro.PELSATRA.Servicos.UGC.InspecaoCSV> Buscar(DateTime dtInicial, DateTime dtFinal, int codigoCSV, int codigoAutorizacao, NumeroPlaca placa, UGC.Comum.Negocio.Dominio.NumeroChassi chassi)
         {
             return VistoriaPro.PELSATRA.Servicos.WSEnvioUGC.ListarCSV(dtInicial, dtFinal, codigoCSV, codigoAutorizacao, placa, chassi);
         }

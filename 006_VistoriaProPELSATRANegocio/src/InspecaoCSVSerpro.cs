@@ -610,6 +610,21 @@ namespace VistoriaPro.PELSATRA.Negocio
             Escopos = escopos;
         }
 
+        public void CopiarInspecaoAnterior()
+        {
+            using (var data = new VistoriaProDataContext())
+            {
+                // Reuses the newest record for the same plate inspected within 30 days before this
+                // inspection's date, and only when it did not conform.
+                var ins = data.InspecaoCSVSerpros.OrderByDescending(i => i.CodInspecao).FirstOrDefault(i => i.Inspecao.InspecaoVeiculo.First(v => v.CodTipoDadosVeiculo == (int)TipoDadosVeiculo.Atuais).Placa == (string)InspecaoMovelCSV.PlacaLogica && i.Inspecao.DataInspecao > this.DataInspecao.AddDays(-30));
+                if (ins != null && !ins.Inspecao.Conforme)
+                {
+                    CarregaAnterior(ins);
+                    CarregouAnterior = true;
+                }
+            }
+        }
+
         /// <summary>
         /// Prefills a new certificate from a previous one for the same vehicle. Measurement results
         /// are reused only when they were approved, and type-specific data only when the current

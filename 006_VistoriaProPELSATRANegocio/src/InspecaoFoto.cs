@@ -62,6 +62,19 @@ namespace VistoriaPro.PELSATRA.Negocio
             this.Movimento = false;
         }
 
+        public InspecaoFoto(VistoriaPro.PELSATRA.Servicos.ZALDENEX.InspecaoFoto e)
+        {
+            this.Codigo = e.Codigo;
+            this.CodInspecaoUGC = e.CodigoInspecao;
+            this.CodigoBinario = e.Binario.Codigo;
+            this.Descricao = e.Descricao;
+            if (e.Binario.Detalhe != null)
+                this.Imagem = VistoriaPro.PELSATRA.Uteis.Imagem.BytesToImage(e.Binario.Detalhe);
+            this.TipoFoto = TipoFotoInspecao.BuscarTodos().FirstOrDefault(x => x.Codigo == e.TipoFoto.Codigo);
+            this.Ativo = true;
+            this.Movimento = false;
+        }
+
         public InspecaoFoto(VistoriaPro.PELSATRA.Negocio.Persistencia.InspecaoFoto e)
         {
             this.Codigo = e.CodInspecaoFoto;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using UGC.Comum.Negocio.Dominio;
-using VistoriaPro.PELSATRA.Integracao;
 using VistoriaPro.PELSATRA.Negocio;
 using VistoriaPro.PELSATRA.Negocio.Enums;
 using VistoriaPro.PELSATRA.Servicos;
@@ -20,6 +19,7 @@ using TipoEquipamentoProdutoPerigoso = VistoriaPro.PELSATRA.Servicos.UGC.TipoEqu
 using TipoFotoInspecao = VistoriaPro.PELSATRA.Servicos.UGC.TipoFotoInspecao;
 using UsuarioPortal = VistoriaPro.PELSATRA.Servicos.UGC.UsuarioPortal;
 using MotivoCancelamentoGLP = VistoriaPro.PELSATRA.Servicos.UGC.MotivoCancelamentoGLP;
+using TipoDadosVeiculo = VistoriaPro.PELSATRA.Negocio.Enums.TipoDadosVeiculo;
 
 namespace VistoriaPro.PELSATRA.Negocio
 {

@@ -3,17 +3,13 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using UGC.Comum.Negocio.Dominio;
-using UGC.Comum.Negocio.Servicos;
-using UGC.Comum.Util;
-using UGC.Comum.Util.Cache;
-using UGC.Comum.Util.Excel;
-using UGC.Comum.Util.Extensions;
 using VistoriaPro.Integracao;
-using VistoriaPro.PELSATRA.LayoutDocumentos.Documentos;
 using VistoriaPro.PELSATRA.Negocio.Enums;
 using VistoriaPro.PELSATRA.Servicos;
 using VistoriaPro.PELSATRA.Servicos.UGC;
 using VistoriaPro.PELSATRA.Uteis;
+using NumeroChassi = UGC.Comum.Negocio.Dominio.NumeroChassi;
+using TipoDadosVeiculo = VistoriaPro.PELSATRA.Negocio.Enums.TipoDadosVeiculo;
 
 namespace VistoriaPro.PELSATRA.Negocio
 {

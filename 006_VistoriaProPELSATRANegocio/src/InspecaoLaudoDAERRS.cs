@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using VistoriaPro.PELSATRA.Negocio.Enums;
-using VistoriaPro.PELSATRA.Integracao;
 using ZALDENEX.Comum.Negocio.Dominio;
 
 namespace VistoriaPro.PELSATRA.Negocio

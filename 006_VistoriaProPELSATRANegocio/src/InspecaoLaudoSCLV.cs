@@ -129,7 +129,7 @@ namespace VistoriaPro.PELSATRA.Negocio
 
             DataEmissao = e.DataEmissao;
             DataVencimento = e.DataVencimento;
-            Situacao = e.Situacao;
+            Situacao = (SituacaoLaudo)(e.Situacao + 2);
             Observacao = e.Observacao;
 
             if (e.ApontamentoVistoria != null)
@@ -325,6 +325,21 @@ namespace VistoriaPro.PELSATRA.Negocio
             foreach (var iCond in i.Inspecao.InspecaoLaudoCondicaoVistoria)
             {
                 Condicoes.Add(new CondicaoVistoria(iCond));
+            }
+        }
+
+        public void CopiarInspecaoAnterior()
+        {
+            using (var data = new VistoriaProDataContext())
+            {
+                // Reuses the newest record for the same plate inspected within 30 days before this
+                // inspection's date, and only when it did not conform.
+                var ins = data.InspecaoLaudo2s.OrderByDescending(i => i.CodInspecao).FirstOrDefault(i => i.Placa == (string)this.Placa && i.Inspecao.DataInspecao > this.DataInspecao.AddDays(-30));
+                if (ins != null && !ins.Inspecao.Conforme)
+                {
+                    CarregaAnterior(ins);
+                    CarregouAnterior = true;
+                }
             }
         }
 

@@ -11,10 +11,7 @@ using UGC.Comum.Negocio.Dominio;
 using Calnonex.Util.Text;
 using VistoriaPro.PELSATRA.Uteis.exception;
 using VistoriaPro.PELSATRA.Negocio.Persistencia;
-using Calnonex.Util.DateAndTime;
-using VistoriaPro.PELSATRA.Negocio.Exceptions;
 using System.IO;
-using VistoriaPro.PELSATRA.Servicos.Exceptions;
 
 namespace VistoriaPro.PELSATRA.Negocio
 {
@@ -1203,6 +1200,10 @@ namespace VistoriaPro.PELSATRA.Negocio
         protected virtual void CarregaPlacaDetalhe(Persistencia.InspecaoMovel i) { }
 
         protected virtual void CarregaPlacaDetalhe(Movimento m) { }
+
+        protected virtual void InsereDetalhe(Persistencia.InspecaoMovel m) { }
+
+        protected virtual List<string> LinhasTarja() { return new List<string>(); }
 
         /// <summary>
         /// In edit mode Codigo holds a pass number, not a key. A match on NumeroPassagem + 1 is

@@ -4,14 +4,14 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using UGC.Comum.Negocio.Dominio;
-using UGC.Comum.Negocio.Utilitarios;
 using VistoriaPro.PELSATRA.Negocio.Enums;
 using VistoriaPro.PELSATRA.Negocio.Persistencia;
-using VistoriaPro.PELSATRA.Negocio.Uteis;
 using VistoriaPro.PELSATRA.Servicos;
 using VistoriaPro.PELSATRA.Servicos.UGC;
 using VistoriaPro.PELSATRA.Uteis;
 using VistoriaPro.PELSATRA.Uteis.exception;
+using SituacaoInspecaoMovel = VistoriaPro.PELSATRA.Negocio.Enums.SituacaoInspecaoMovel;
+using NumeroChassi = UGC.Comum.Negocio.Dominio.NumeroChassi;
 
 namespace VistoriaPro.PELSATRA.Negocio
 {
@@ -50,7 +50,7 @@ namespace VistoriaPro.PELSATRA.Negocio
             DataHoraAquisicaoServidor = mov.Movimento.DataHora;
             CodigoInspecaoMovelOriginal = mov.Movimento.CodigoMovimentoOriginal;
             Chassi = new NumeroChassi { Valor = mov.Movimento.Chassi };
-            Situacao = mov.Movimento.Situacao;
+            Situacao = (SituacaoInspecaoMovel)mov.Movimento.Situacao;
             Latitude = mov.Movimento.Latitude;
             GravouVideo = mov.Movimento.GravouVideo;
             this.Maquina = mov.Movimento.Maquina;
@@ -210,7 +210,7 @@ namespace VistoriaPro.PELSATRA.Negocio
         {
             using (var data = new VistoriaProDataContext())
             {
-                InspecaoCSV cert = (from x in data.InspecaoCSVs where x.NumeroCSV == numeroCSV select x).FirstOrDefault();
+                Persistencia.InspecaoCSV cert = (from x in data.InspecaoCSVs where x.NumeroCSV == numeroCSV select x).FirstOrDefault();
                 if (cert == null)
                     throw new NegocioException("CSV não encontrado na base de dados local!");
                 if (cert.CodMovimentoISV > 0)

@@ -11,6 +11,7 @@ using VistoriaPro.PELSATRA.Negocio.Enums;
 using VistoriaPro.PELSATRA.Uteis;
 using Calnonex.Util.Text;
 using VistoriaPro.PELSATRA.Servicos.UGC;
+using Movimento = VistoriaPro.PELSATRA.Negocio.Persistencia.Movimento;
 
 namespace VistoriaPro.PELSATRA.Negocio {
     /// <summary>

@@ -457,7 +457,7 @@ namespace VistoriaPro.PELSATRA.Negocio
             {
                 Limite = dado.Limite;
                 Media = dado.Media;
-                Resolucao = dado.Resolucao;
+                Resolucao = (ResolucaoOpacidade)dado.Resolucao;
                 Aprovado = dado.Aprovado;
                 Medicao1 = dado.Medicao1;
                 Medicao2 = dado.Medicao2;

@@ -81,6 +81,26 @@ namespace VistoriaPro.PELSATRA.Negocio
             return t;
         }
 
+        public InspecaoTeste(Servicos.ZALDENEX.InspecaoTesteCodigo t, Teste teste)
+        {
+            Observacao = t.Observacao;
+            Resultado = ((ResultadoTeste)(t.Resultado + 1));
+            Disposicao = t.Disposicao;
+            Teste = teste;
+        }
+
+        public Servicos.ZALDENEX.InspecaoTesteCodigo ConverteZALDENEX()
+        {
+            Servicos.ZALDENEX.InspecaoTesteCodigo t = new Servicos.ZALDENEX.InspecaoTesteCodigo();
+            t.Observacao = Observacao;
+            t.Resultado = ((Servicos.UGC.ResultadoTeste)(Resultado - 1));
+            t.CodTeste = Teste.Codigo;
+            t.CodItemTeste = Teste.Item.Codigo;
+            t.CodGrupoTeste = Teste.Item.Grupo.Codigo;
+            t.Disposicao = Disposicao;
+            return t;
+        }
+
         public Servicos.UGC.InspecaoTeste ConverteUGCSerpro()
         {
             Servicos.UGC.InspecaoTeste t = new Servicos.UGC.InspecaoTeste();

@@ -266,6 +266,64 @@ namespace VistoriaPro.PELSATRA.Negocio
                 Municipio = Negocio.Municipio.Obter(i.Cidade.Codigo);
         }
 
+        internal InspecaoVeiculo(VistoriaPro.PELSATRA.Servicos.ZALDENEX.InspecaoVeiculo i)
+        {
+            CalcularAutomaticamenteCarga = false;
+            if (i.Placa != null)
+                Placa = i.Placa.Valor;
+            Chassi = i.Chassi.Valor;
+            if (i.Marca == null)
+                i.Marca = new VistoriaPro.PELSATRA.Servicos.UGC.MarcaModelo();
+            Marca = MarcaModelo.BuscarTodos().FirstOrDefault(m => m.Codigo == i.Marca.Codigo);
+            if (i.Tipo == null)
+                i.Tipo = new VistoriaPro.PELSATRA.Servicos.UGC.TipoVeiculo();
+            Tipo = TipoVeiculo.BuscarTodos().FirstOrDefault(t => t.Codigo == i.Tipo.Codigo);
+            if (i.Especie == null)
+                i.Especie = new VistoriaPro.PELSATRA.Servicos.UGC.Especie();
+            Especie = Negocio.Especie.BuscarTodos().FirstOrDefault(e => e.Codigo == i.Especie.Codigo);
+            if (i.Cor == null)
+                i.Cor = new VistoriaPro.PELSATRA.Servicos.ZALDENEX.Cor();
+            Cor = Negocio.Cor.BuscarTodos().FirstOrDefault(c => c.Codigo == i.Cor.Codigo);
+            if (i.Combustivel == null)
+                i.Combustivel = new VistoriaPro.PELSATRA.Servicos.ZALDENEX.Combustivel();
+            Combustivel = Negocio.Combustivel.BuscarTodos().FirstOrDefault(c => c.Codigo == i.Combustivel.Codigo);
+            if (i.Carrocaria == null)
+                i.Carrocaria = new VistoriaPro.PELSATRA.Servicos.UGC.Carrocaria();
+            Carrocaria = Negocio.Carrocaria.BuscarTodos().FirstOrDefault(c => c.Codigo == i.Carrocaria.Codigo);
+            if (i.CategoriaVeiculo == null)
+                i.CategoriaVeiculo = new VistoriaPro.PELSATRA.Servicos.UGC.CategoriaVeiculo();
+            Categoria = Negocio.CategoriaVeiculo.BuscarTodos().FirstOrDefault(x => x.Codigo == i.CategoriaVeiculo.Codigo);
+
+            Potencia = i.Potencia;
+            Cilindradas = i.Cilindradas;
+            CMT = i.CMT;
+            _pbt = i.PBT;
+            _tara = i.Tara;
+            _capacidadeCarga = i.CapacidadeCarga;
+            CapacidadePassageiros = i.CapacidadePassageiros;
+            _anoFabricacao = i.AnoFabricacao;
+            AnoModelo = i.AnoModelo;
+            if (i.UF != null)
+                UF = Negocio.UF.BuscarTodos().FirstOrDefault(u => u.Sigla == i.UF.Sigla);
+            if (i.Classificacao != null)
+                Classificacao = (ClassificacaoVeiculo)(i.Classificacao.Value + 1);
+            NumeroNF = i.NumeroNF;
+            TipoDado = (TipoDadosVeiculo)(i.TipoDado + 1);
+            if (TipoDado == TipoDadosVeiculo.Anteriores)
+            {
+                CalcularAutomaticamenteCarga = false;
+                CalcularAutomaticamenteTara = true;
+            }
+            if (i.Eixos != null)
+                NumeroEixos = (int)i.Eixos;
+            CarroceriaOnibus = i.CarroceriaOnibus;
+            Motor = i.Motor;
+            Quilometragem = i.Quilometragem;
+            MotivoDivergenciaBIN = i.MotivoDivergenciaBIN;
+            if (i.Cidade != null)
+                Municipio = Negocio.Municipio.Obter(i.Cidade.Codigo);
+        }
+
         /// <summary>
         /// Recomputes the load capacity as PBT minus Tara. Without forcar it runs only when
         /// CalcularAutomaticamenteCarga is set, and a negative result becomes 0. Example: PBT 3500
@@ -470,6 +528,52 @@ namespace VistoriaPro.PELSATRA.Negocio
             i.NumeroNF = NumeroNF;
             // Reverse of the +1 offset. Changing either side alone would shift every record by one
             // category.
+            i.TipoDado = (VistoriaPro.PELSATRA.Servicos.UGC.TipoDadosVeiculo)((int)TipoDado - 1);
+            i.Eixos = NumeroEixos;
+            if (Categoria != null)
+                i.CategoriaVeiculo = Categoria.ConverteUGC();
+            i.CarroceriaOnibus = CarroceriaOnibus;
+            i.Motor = Motor;
+            i.Quilometragem = Quilometragem;
+            i.MotivoDivergenciaBIN = MotivoDivergenciaBIN;
+            if (Municipio != null)
+                i.Cidade = new VistoriaPro.PELSATRA.Servicos.UGC.Cidade() { Codigo = Municipio.Codigo };
+            return i;
+        }
+
+        public VistoriaPro.PELSATRA.Servicos.ZALDENEX.InspecaoVeiculo ConverteZALDENEX()
+        {
+            VistoriaPro.PELSATRA.Servicos.ZALDENEX.InspecaoVeiculo i = new VistoriaPro.PELSATRA.Servicos.ZALDENEX.InspecaoVeiculo();
+            i.PBT = _pbt;
+            i.Tara = _tara;
+            i.AnoFabricacao = _anoFabricacao;
+            if (!String.IsNullOrEmpty(Placa))
+                i.Placa = new VistoriaPro.PELSATRA.Servicos.UGC.NumeroPlaca() { Valor = Placa };
+            if (!String.IsNullOrEmpty(Chassi))
+                i.Chassi = new VistoriaPro.PELSATRA.Servicos.UGC.NumeroChassi() { Valor = Chassi };
+            if (Marca != null)
+                i.Marca = Marca.ConverteUGC();
+            if (Tipo != null)
+                i.Tipo = Tipo.ConverteUGC();
+            if (Especie != null)
+                i.Especie = Especie.ConverteUGC();
+            if (Cor != null)
+                i.Cor = Cor.ConverteZALDENEX();
+            if (Combustivel != null)
+                i.Combustivel = Combustivel.ConverteZALDENEX();
+            if (Carrocaria != null)
+                i.Carrocaria = Carrocaria.ConverteUGC();
+            i.Potencia = Potencia;
+            i.Cilindradas = Cilindradas;
+            i.CMT = CMT;
+            i.CapacidadeCarga = _capacidadeCarga;
+            i.CapacidadePassageiros = CapacidadePassageiros;
+            i.AnoModelo = AnoModelo;
+            if (UF != null)
+                i.UF = UF.MapearZALDENEX();
+            if (Classificacao != null)
+                i.Classificacao = (VistoriaPro.PELSATRA.Servicos.UGC.ClassificacaoVeiculo)((int)Classificacao - 1);
+            i.NumeroNF = NumeroNF;
             i.TipoDado = (VistoriaPro.PELSATRA.Servicos.UGC.TipoDadosVeiculo)((int)TipoDado - 1);
             i.Eixos = NumeroEixos;
             if (Categoria != null)

@@ -24,13 +24,24 @@ namespace VistoriaPro.PELSATRA.Negocio
             return i;
         }
 
+        public Servicos.ZALDENEX.InspecaoVeiculoCaracteristica ConverteZALDENEX()
+        {
+            Servicos.ZALDENEX.InspecaoVeiculoCaracteristica i = new Servicos.ZALDENEX.InspecaoVeiculoCaracteristica();
+
+            i.Codigo = Codigo;
+            i.Caracteristica = Caracteristica;
+            i.Detalhe = Detalhe;
+
+            return i;
+        }
+
         /// <summary>
         /// Builds blank lines for every characteristic tied to the LITDAERRS certificate. It
         /// returns an empty list when none exist.
         /// </summary>
         internal static List<InspecaoVeiculoCaracteristica> CaracteristicasLITDAERRS()
         {
-            List<CaracteristicaVeiculo> caracteristicasPadrao = CaracteristicaVeiculo.BuscarTodos().Where(x=>x.Certificado==Certificado.LITDAERRS).ToList();
+            List<CaracteristicaVeiculo> caracteristicasPadrao = CaracteristicaVeiculo.BuscarTodos().Where(x=>x.Certificado==Enums.Certificado.LITDAERRS).ToList();
             List<InspecaoVeiculoCaracteristica> resultado = new List<InspecaoVeiculoCaracteristica>();
             for (int i = 0; i < caracteristicasPadrao.Count; i++)
             {
@@ -52,6 +63,13 @@ namespace VistoriaPro.PELSATRA.Negocio
 
         public InspecaoVeiculoCaracteristica(Servicos.UGC.InspecaoVeiculoCaracteristica e)
         {            
+            Codigo = e.Codigo;
+            Caracteristica = e.Caracteristica;
+            Detalhe = e.Detalhe;
+        }
+
+        public InspecaoVeiculoCaracteristica(Servicos.ZALDENEX.InspecaoVeiculoCaracteristica e)
+        {
             Codigo = e.Codigo;
             Caracteristica = e.Caracteristica;
             Detalhe = e.Detalhe;

@@ -12,7 +12,7 @@ namespace VistoriaPro.PELSATRA.Negocio
 		private static List<InstaladorGNV> _todos = null;
 		public int NumeroRegistro { get; set; }
 		public string Nome { get; set; }
-		public SituacaoInstaladorGNV Situacao { get; set; }
+		public Enums.SituacaoInstaladorGNV Situacao { get; set; }
 		public Municipio Municipio { get; set; }
 		public string Bairro { get; set; }
 		public System.DateTime InicioValidade { get; set; }
@@ -33,7 +33,7 @@ namespace VistoriaPro.PELSATRA.Negocio
 		private InstaladorGNV(Persistencia.InstaladorGNV i) {
 			NumeroRegistro = i.CodInstaladorGNV;
 			Nome = i.Nome;
-			Situacao = (SituacaoInstaladorGNV) i.CodSituacaoInstaladorGNV;
+			Situacao = (Enums.SituacaoInstaladorGNV) i.CodSituacaoInstaladorGNV;
 			Municipio = Municipio.BuscarTodos().First(m => m.Codigo == i.CodMunicipio);
 			Bairro = i.Bairro;
 			InicioValidade = i.ValidadeIni;

@@ -1,4 +1,5 @@
 using System;
+using VistoriaPro.PELSATRA.Negocio.Enums;
 using VistoriaPro.PELSATRA.Servicos.UGC;
 
 namespace VistoriaPro.PELSATRA.Negocio

@@ -47,16 +47,12 @@ namespace VistoriaPro.PELSATRA.Negocio
 		public MensagemAnalise()
 		{ }
 
-		/// <summary>
-		/// Sentido is assigned straight to Remetente, so the service type must be
-		/// RemetenteMensagemAnalise or convert to it implicitly.
-		/// </summary>
 		public MensagemAnalise(Servicos.OCCHIO.Mensagem m)
         {
             this.Codigo = m.Codigo;
             this.DataHora = m.DataHora;
             this.Mensagem = m.Conteudo;
-            this.Remetente = m.Sentido;
+            this.Remetente = (RemetenteMensagemAnalise)m.Sentido;
         }
 		#endregion
 	}

@@ -15,6 +15,7 @@ using VistoriaPro.PELSATRA.Negocio.Persistencia;
 using VistoriaPro.PELSATRA.Servicos;
 using VistoriaPro.PELSATRA.Servicos.UGC;
 using VistoriaPro.PELSATRA.Uteis.exception;
+using Banco = VistoriaPro.PELSATRA.Negocio.Persistencia.Banco;
 
 namespace VistoriaPro.PELSATRA.Negocio
 {

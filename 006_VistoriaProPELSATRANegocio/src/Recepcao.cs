@@ -88,7 +88,7 @@ namespace VistoriaPro.PELSATRA.Negocio
         public static InspecaoCSVSerpro ListarEscoposInspecaoAutorizados(string chassi)
         {
             var escopos = Servicos.WSEnvioUGC.ListarEscoposInspecaoAutorizados(chassi);
-            return escopos;
+            return new InspecaoCSVSerpro(escopos);
         }
         #endregion
 

@@ -1,7 +1,6 @@
 using System;
 using VistoriaPro.PELSATRA.Negocio.Persistencia;
 using VistoriaPro.PELSATRA.Negocio.Enums;
-using VistoriaPro.PELSATRA.Negocio.Utils;
 
 namespace VistoriaPro.PELSATRA.Negocio
 {

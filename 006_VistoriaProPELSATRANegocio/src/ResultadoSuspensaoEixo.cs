@@ -1,5 +1,4 @@
 using System;
-using VistoriaPro.PELSATRA.Negocio.Utils;
 
 namespace VistoriaPro.PELSATRA.Negocio
 {

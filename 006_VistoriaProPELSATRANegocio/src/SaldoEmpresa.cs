@@ -1,7 +1,6 @@
 using VistoriaPro.PELSATRA.Servicos;
 using VistoriaPro.PELSATRA.Negocio.Persistencia;
 using VistoriaPro.PELSATRA.Negocio.Enums;
-using VistoriaPro.PELSATRA.Negocio.Utils;
 using Wcf = VistoriaPro.PELSATRA.Servicos.UGC;
 
 namespace VistoriaPro.PELSATRA.Negocio

@@ -1,4 +1,3 @@
-using VistoriaPro.PELSATRA.Negocio.Utils;
 using VistoriaPro.PELSATRA.Negocio.Enums;
 
 namespace VistoriaPro.PELSATRA.Negocio

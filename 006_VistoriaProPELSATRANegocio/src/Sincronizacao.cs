@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using VistoriaPro.PELSATRA.Servicos;
-using VistoriaPro.PELSATRA.Negocio.Enumerador;
 using VistoriaPro.PELSATRA.Uteis;
 using System.Threading;
 using VistoriaPro.PELSATRA.Uteis.exception;
@@ -358,8 +357,8 @@ namespace VistoriaPro.PELSATRA.Negocio {
                     , DataEscopoAcreditacao.ToString("dd/MM/yyyy HH:mm:ss")
                     , DataGrupoTeste.ToString("dd/MM/yyyy HH:mm:ss")
                     , DataOrgao.ToString("dd/MM/yyyy HH:mm:ss")
-                    , DataPostoCronotacografo.ToString("dd/MM/yyyy HH:mm:ss")
                     , DataDescontaminadorProdutosPerigosos.ToString("dd/MM/yyyy HH:mm:ss")
+                    , DataPostoCronotacografo.ToString("dd/MM/yyyy HH:mm:ss")
                     , DataGrupoTipoVeiculo.ToString("dd/MM/yyyy HH:mm:ss")
                     , DataGrupoVistoria.ToString("dd/MM/yyyy HH:mm:ss")
                     , DataCategoriaVeiculo.ToString("dd/MM/yyyy HH:mm:ss")

@@ -40,6 +40,11 @@ namespace VistoriaPro.PELSATRA.Negocio
             return new Servicos.UGC.UF() { Nome = Nome, Sigla = Sigla };
         }
 
+        public Servicos.ZALDENEX.UF MapearZALDENEX()
+        {
+            return new Servicos.ZALDENEX.UF() { Nome = Nome, Sigla = Sigla };
+        }
+
         public override string ToString()
         {
             return Sigla;

@@ -2,6 +2,7 @@ using System;
 using UGC.Comum.Negocio.Dominio;
 using VistoriaPro.PELSATRA.Servicos;
 using VistoriaPro.PELSATRA.Servicos.UGC;
+using NumeroChassi = UGC.Comum.Negocio.Dominio.NumeroChassi;
 
 namespace VistoriaPro.PELSATRA.Negocio
 {

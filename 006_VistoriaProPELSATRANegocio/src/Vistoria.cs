@@ -4,6 +4,8 @@ using System.Collections.Generic;
 using System.Linq;
 using VistoriaPro.PELSATRA.Negocio.Enums;
 using VistoriaPro.PELSATRA.Servicos.OCCHIO;
+using SituacaoAnaliseVistoria = VistoriaPro.PELSATRA.Negocio.Enums.SituacaoAnaliseVistoria;
+using RemetenteMensagemAnalise = VistoriaPro.PELSATRA.Negocio.Enums.RemetenteMensagemAnalise;
 
 namespace VistoriaPro.PELSATRA.Negocio
 {
@@ -79,7 +81,7 @@ namespace VistoriaPro.PELSATRA.Negocio
         public Vistoria(Servicos.OCCHIO.Vistoria e, Action<Vistoria, string, bool> atualizarSituacao, Action<string> escreveChat)
         {
             this.Codigo = e.Codigo;
-            this.Situacao = e.Situacao;
+            this.Situacao = (SituacaoAnaliseVistoria)e.Situacao;
             this.PreLaudos = e.PreLaudos.Select(x => new PreLaudo(x)).ToList();
             this.Mensagens = e.Mensagens.Select(x => new MensagemAnalise(x)).ToList();
             _atualizarSituacao = atualizarSituacao;
@@ -204,7 +206,7 @@ namespace VistoriaPro.PELSATRA.Negocio
                     Mensagens.Add(msg);
                     _escreveChat.Invoke(msg.ToString());
                 }
-                SituacaoAnaliseVistoria sit = v.Situacao;
+                SituacaoAnaliseVistoria sit = (SituacaoAnaliseVistoria)v.Situacao;
                 // The analysis of the latest pre-report is loaded only when the status changed.
                 if (sit != Situacao)
                 {

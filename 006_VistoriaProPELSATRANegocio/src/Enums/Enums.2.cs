@@ -113,7 +113,8 @@ namespace VistoriaPro.PELSATRA.Negocio.Enums {
     public enum ResultadoTeste {
         Aprovado = 1,
         Reprovado = 2,
-        NaoAplicavel = 3
+        NaoAplicavel = 3,
+        Desconhecido = 0
     }
 
     /// <summary>
@@ -147,7 +148,8 @@ namespace VistoriaPro.PELSATRA.Negocio.Enums {
         NaoConforme,
         Aceito,
         Desativado,
-        Vencido
+        Vencido,
+        Conforme = Aceito
     }
 
     public enum SituacaoCSVSerpro {
@@ -177,7 +179,11 @@ namespace VistoriaPro.PELSATRA.Negocio.Enums {
         Bloqueado,
         Aceito,
         Desativado,
-        Desbloqueado
+        Desbloqueado,
+        Aprovado = Aceito,
+        Aprovada = Aprovado,
+        Reprovado = NaoConforme,
+        Reprovada = Reprovado
     }
 
     public enum SituacaoOrdemServico {
@@ -197,7 +203,8 @@ namespace VistoriaPro.PELSATRA.Negocio.Enums {
 
     public enum TipoAnaliseGases {
         CombustivelLiquido = 1,
-        GNV
+        GNV,
+        CoLambda = CombustivelLiquido
     }
 
     /// <summary>
@@ -222,7 +229,9 @@ namespace VistoriaPro.PELSATRA.Negocio.Enums {
     public enum TipoDadosVeiculo {
         Originais = 1,
         Anteriores,
-        Atuais
+        Atuais,
+        Original = Originais,
+        PreenchidosVistoriador = Atuais
     }
 
     public enum SituacaoInstaladorGNV {
@@ -233,6 +242,7 @@ namespace VistoriaPro.PELSATRA.Negocio.Enums {
 
     public enum TipoMonta
     {
+        NaoInformado = 0,
         Pequena = 1,
         Media,
         Grande
@@ -335,7 +345,8 @@ namespace VistoriaPro.PELSATRA.Negocio.Enums {
         NaoImpresso,
         Impresso,
         Excluido,
-        CivSalvoLocalmente
+        CivSalvoLocalmente,
+        EmAnalise
     }
 
     /// <summary>
@@ -354,5 +365,42 @@ namespace VistoriaPro.PELSATRA.Negocio.Enums {
     {
         Ensaio = 1,
         Selagem
+    }
+
+    /// <summary>
+    /// Field ids (idCampo of COLUNA_DADOSESPECIFICOS) of the specific data that the CSV integration
+    /// database holds. Their numbers are not in the first commit: these take ids that the cylinder
+    /// fields of InspecaoCSVSerpro do not use.
+    /// </summary>
+    public enum CSVSerpro
+    {
+        AtestadoQualidadeGarrafa = 1,
+        CertAutGNVNumero = 2,
+        CertAutGNVEmpresa = 3,
+        CertAutGNVKit = 4,
+        RedutorGNVMarca = 5,
+        RedutorGNVNumero = 6,
+        Instalador = 7,
+        InstaladorNumero = 8,
+        CertificadosComponentes = 9,
+        PoliciaOrigemVeiculo = 10,
+        PoliciaUFOrigemVeiculo = 11,
+        PoliciaBOSimilar = 12,
+        PoliciaNFCompra = 13,
+        PoliciaNFReparo = 14,
+        CertAutGNVEmpresaNovo = 240,
+        CertAutGNVKitNovo = 241,
+        RedutorGNVMarcaNovo = 242,
+        RedutorGNVNumeroNovo = 243,
+        InstaladorNovo = 244,
+        InstaladorNumeroNovo = 245,
+        CertificadosComponentesNovo = 246
+    }
+}
+
+namespace VistoriaPro.PELSATRA.Negocio {
+    public enum SistemaAnaliseLaudos {
+        Occhio = 1,
+        Procede = 2
     }
 }

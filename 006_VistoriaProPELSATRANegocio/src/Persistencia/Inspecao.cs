@@ -122,6 +122,8 @@ namespace VistoriaPro.PELSATRA.Negocio.Persistencia
 		
 		private EntityRef<InspecaoVeiculoPeso> _InspecaoVeiculoPeso;
 		
+		private EntityRef<InspecaoVeiculoFrenometro> _InspecaoVeiculoFrenometro;
+		
 		private EntityRef<UF> _UF;
 		
 		private EntityRef<Cliente> _Cliente;
@@ -158,6 +160,7 @@ namespace VistoriaPro.PELSATRA.Negocio.Persistencia
 			this._InspecaoLinhaMecanizada = default(EntityRef<InspecaoLinhaMecanizada>);
 			this._InspecaoInmetro = default(EntityRef<InspecaoInmetro>);
 			this._InspecaoVeiculoPeso = default(EntityRef<InspecaoVeiculoPeso>);
+			this._InspecaoVeiculoFrenometro = default(EntityRef<InspecaoVeiculoFrenometro>);
 			this._UF = default(EntityRef<UF>);
 			this._Cliente = default(EntityRef<Cliente>);
 		}
@@ -1284,6 +1287,35 @@ namespace VistoriaPro.PELSATRA.Negocio.Persistencia
 						value.Inspecao = this;
 					}
 					this.SendPropertyChanged("InspecaoVeiculoPeso");
+				}
+			}
+		}
+		
+		[global::System.Data.Linq.Mapping.AssociationAttribute(Name="Inspecao_InspecaoVeiculoFrenometro", Storage="_InspecaoVeiculoFrenometro", ThisKey="CodInspecao", OtherKey="CodInspecao", IsUnique=true, IsForeignKey=false)]
+		public InspecaoVeiculoFrenometro InspecaoVeiculoFrenometro
+		{
+			get
+			{
+				return this._InspecaoVeiculoFrenometro.Entity;
+			}
+			set
+			{
+				InspecaoVeiculoFrenometro previousValue = this._InspecaoVeiculoFrenometro.Entity;
+				if (((previousValue != value) 
+							|| (this._InspecaoVeiculoFrenometro.HasLoadedOrAssignedValue == false)))
+				{
+					this.SendPropertyChanging();
+					if ((previousValue != null))
+					{
+						this._InspecaoVeiculoFrenometro.Entity = null;
+						previousValue.Inspecao = null;
+					}
+					this._InspecaoVeiculoFrenometro.Entity = value;
+					if ((value != null))
+					{
+						value.Inspecao = this;
+					}
+					this.SendPropertyChanged("InspecaoVeiculoFrenometro");
 				}
 			}
 		}

@@ -1060,6 +1060,22 @@ namespace VistoriaPro.PELSATRA.Negocio.Persistencia
 				return this.GetTable<ApontamentoVistoriaLaudoSCLV>();
 			}
 		}
+		
+		public System.Data.Linq.Table<Camera> Cameras
+		{
+			get
+			{
+				return this.GetTable<Camera>();
+			}
+		}
+		
+		public System.Data.Linq.Table<KitCamera> KitCameras
+		{
+			get
+			{
+				return this.GetTable<KitCamera>();
+			}
+		}
 		/// <summary>
 		/// The parameterless form connects through Banco.BaseVistoria, read each time a context is
 		/// created, together with the shared attribute mapping.

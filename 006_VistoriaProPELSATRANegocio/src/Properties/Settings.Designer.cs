@@ -304,5 +304,14 @@ namespace VistoriaPro.PELSATRA.Negocio.Properties {
                 return ((string)(this["T_VistoriaPro4ConnectionString1"]));
             }
         }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("assinados")]
+        public string PastaAssinados {
+            get {
+                return ((string)(this["PastaAssinados"]));
+            }
+        }
     }
 }

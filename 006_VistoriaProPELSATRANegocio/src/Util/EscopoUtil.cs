@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using VistoriaPro.Modelo;
 namespace VistoriaPro.PELSATRA.Negocio.Util
 {
     public static class EscopoUtil

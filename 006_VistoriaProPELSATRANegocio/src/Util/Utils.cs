@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using VistoriaPro.PELSATRA.Servicos.Comum;
 namespace VistoriaPro.PELSATRA.Negocio.Util
 {
     public static class Utils

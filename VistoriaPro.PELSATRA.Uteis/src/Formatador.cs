@@ -1,0 +1,10 @@
+namespace VistoriaPro.PELSATRA.Uteis
+{
+    public static class Formatador
+    {
+        public static string BoolParaString(bool valor)
+        {
+            return valor ? "Sim" : "Não";
+        }
+    }
+}
