@@ -106,7 +106,7 @@ namespace VistoriaPro.PELSATRA.Negocio
         }
 
         /// <summary>
-        /// The company's portal users that are inspectors, from the UGC service.
+        /// The company's portal users that are inspectors, from its parameters in the UGC service.
         /// </summary>
         public static List<Usuario> ListarUsuarioPortalInspetor()
         {
@@ -114,7 +114,7 @@ namespace VistoriaPro.PELSATRA.Negocio
         }
 
         /// <summary>
-        /// The company's portal users that are technical managers, from the UGC service.
+        /// The company's portal users that are technical managers, from its parameters in the UGC service.
         /// </summary>
         public static List<Usuario> ListarUsuarioPortalRT()
         {
@@ -123,7 +123,7 @@ namespace VistoriaPro.PELSATRA.Negocio
 
         private static IEnumerable<Usuario> ListarUsuarioPortal()
         {
-            return Servicos.WSEnvioUGC.ListarUsuariosPortal(Orgao.Instancia.CodigoEmpresa).Select(u => new Usuario(u));
+            return Servicos.WSEnvioUGC.ObterParametroEmpresa(Orgao.Instancia.CodigoEmpresa).UsuariosPortal.Select(u => new Usuario(u));
         }
     }
 }

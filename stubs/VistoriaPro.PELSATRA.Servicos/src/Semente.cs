@@ -58,7 +58,6 @@ namespace VistoriaPro.PELSATRA.Servicos
     {
         public string Login { get; set; }
         public string Senha { get; set; }
-        public int CodigoEmpresa { get; set; }
         public UsuarioPortal Usuario { get; set; }
     }
 

@@ -4,7 +4,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Text;
 using VistoriaPro.PELSATRA.Servicos.UGC;
 using static VistoriaPro.PELSATRA.Servicos.Servidor;
 
@@ -49,9 +48,9 @@ namespace VistoriaPro.PELSATRA.Servicos
             Anotar("EstouVivo {0} {1}", CodigoOrgao, Maquina);
         }
 
-        public static void LogarErro(string mensagem, string pilha, string origem, string usuario)
+        public static void LogarErro(string maquina, string aplicativo, string versao, string mensagem)
         {
-            Anotar("Erro de {0} ({1}): {2} {3}", usuario, origem, mensagem, pilha);
+            Anotar("Erro em {0} ({1} {2}): {3}", maquina, aplicativo, versao, mensagem);
         }
 
         #endregion
@@ -71,11 +70,6 @@ namespace VistoriaPro.PELSATRA.Servicos
                 return "Usuário não encontrado.";
             u.Senha = Proximo("senha").ToString("000000");
             return "Uma nova senha foi enviada para o e-mail do usuário.";
-        }
-
-        public static List<UsuarioPortal> ListarUsuariosPortal(int codigoEmpresa)
-        {
-            return Servidor.Semente.Usuarios.Where(x => x.CodigoEmpresa == codigoEmpresa).Select(x => x.Usuario).ToList();
         }
 
         public static Orgao BuscaOrgao(int codigo)

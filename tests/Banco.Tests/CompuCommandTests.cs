@@ -1,0 +1,49 @@
+using System.Data;
+using System.Data.SqlClient;
+using Calnonex.Util.Data;
+using Xunit;
+
+namespace Banco.Tests
+{
+    [Collection("Banco")]
+    public class CompuCommandTests
+    {
+        private readonly BancoLocal _banco;
+
+        public CompuCommandTests(BancoLocal banco) { _banco = banco; }
+
+        [Fact]
+        public void GravaPelaConexaoDoMasterObjectELeDeVolta()
+        {
+            var cmd = new CompuCommand("INSERT INTO Cor (CodCor, Nome) VALUES (@CodCor, @Nome)") { ADODbString = _banco.BaseVistoria };
+            cmd.ConnectionDB = cmd.getConnection();
+            cmd.SetParam("@CodCor", SqlDbType.Int, 901);
+            cmd.SetParam("@Nome", SqlDbType.VarChar, "GRAFITE");
+            cmd.ExecInsert();
+            cmd.ConnectionDB.Close();
+
+            cmd.CommandText = "SELECT Nome FROM Cor WHERE CodCor = @CodCor";
+            cmd.SetParam("@CodCor", SqlDbType.Int, 901);
+            using (var leitor = cmd.GetReader())
+            {
+                Assert.True(leitor.Read());
+                Assert.Equal("GRAFITE", leitor.GetString(0));
+            }
+        }
+
+        [Fact]
+        public void RollBackDesfazOComandoDaTransacao()
+        {
+            using (var con = new SqlConnection(_banco.BaseVistoria))
+            {
+                con.Open();
+                new CompuCommand("INSERT INTO Cor (CodCor, Nome) VALUES (902, 'CINZA')", con).ExecInsert();
+                var transacao = new CompuCommand("DELETE FROM Cor WHERE CodCor = 902", con, con.BeginTransaction());
+                transacao.ExecDelete();
+                transacao.RollBack();
+
+                Assert.Equal(1, new SqlCommand("SELECT COUNT(*) FROM Cor WHERE CodCor = 902", con).ExecuteScalar());
+            }
+        }
+    }
+}
