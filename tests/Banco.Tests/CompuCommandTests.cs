@@ -1,4 +1,5 @@
 using System.Data;
+using System.Linq;
 using System.Data.SqlClient;
 using Calnonex.Util.Data;
 using Xunit;
@@ -24,11 +25,10 @@ namespace Banco.Tests
 
             cmd.CommandText = "SELECT Nome FROM Cor WHERE CodCor = @CodCor";
             cmd.SetParam("@CodCor", SqlDbType.Int, 901);
+            var dados = new DataSet();
             using (var leitor = cmd.GetReader())
-            {
-                Assert.True(leitor.Read());
-                Assert.Equal("GRAFITE", leitor.GetString(0));
-            }
+                DataConvert.MontaDataTableInDataSet(ref dados, leitor, "Cor");
+            Assert.Equal("GRAFITE", Assert.Single(dados.Tables["Cor"].Rows.Cast<DataRow>())["Nome"]);
         }
 
         [Fact]
