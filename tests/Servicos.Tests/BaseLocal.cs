@@ -1,8 +1,6 @@
 using System;
-using System.Data.SqlClient;
 using System.IO;
 using System.Reflection;
-using System.Text;
 using System.Threading;
 using VistoriaPro.PELSATRA.Negocio;
 using Xunit;
@@ -17,8 +15,7 @@ namespace Servicos.Tests
     /// </summary>
     public sealed class BaseLocal : IDisposable
     {
-        private readonly string _pasta = Path.Combine(Path.GetTempPath(), "Servicos.Tests." + Guid.NewGuid().ToString("N"));
-        private readonly SqlServer.Servidor _sql;
+        private readonly Banco.Tests.BancoLocal _banco;
 
         public BaseLocal()
         {
@@ -27,12 +24,7 @@ namespace Servicos.Tests
             if (Assembly.GetEntryAssembly() == null)
                 AppDomain.CurrentDomain.ExecuteAssembly(typeof(BaseLocal).Assembly.Location);
 
-            _sql = new SqlServer.Servidor(_pasta);
-            _sql.Iniciar();
-            string vistoria = Conexao("T_VistoriaPro4"), integracao = Conexao("Integracao");
-            Aplicar(vistoria, "T_VistoriaPro4.sql");
-            Aplicar(integracao, "BaseIntegracao.sql");
-            File.WriteAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "banco.txt"), new[] { vistoria, integracao });
+            _banco = new Banco.Tests.BancoLocal();
 
             // The installer makes the program's settings folder.
             Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonProgramFiles), "vistoriapro"));
@@ -51,31 +43,9 @@ namespace Servicos.Tests
             Assert.True(pronto.Wait(TimeSpan.FromMinutes(2)), "Sincronização não concluída");
         }
 
-        private string Conexao(string catalogo)
-        {
-            return "Data Source=127.0.0.1," + _sql.Porta + ";Initial Catalog=" + catalogo + ";User ID=sa;Password=sa";
-        }
-
-        private static void Aplicar(string conexao, string script)
-        {
-            using (var con = new SqlConnection(conexao))
-            {
-                con.Open();
-                var lote = new StringBuilder();
-                foreach (var linha in File.ReadAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Scripts", script)))
-                {
-                    if (linha.Trim().ToUpperInvariant() != "GO") { lote.AppendLine(linha); continue; }
-                    new SqlCommand(lote.ToString(), con).ExecuteNonQuery();
-                    lote.Clear();
-                }
-            }
-        }
-
         public void Dispose()
         {
-            SqlConnection.ClearAllPools();
-            _sql.Dispose();
-            try { Directory.Delete(_pasta, true); } catch (IOException) { }
+            _banco.Dispose();
         }
     }
 
