@@ -107,7 +107,7 @@ namespace VistoriaPro.PELSATRA.Negocio.Util
 
             // If the zip already exists it is opened, and its entries are updated instead of
             // duplicated.
-            using (ZipFile zip = new ZipFile(folder + "\\"+ numeroCIPP +".zip"))
+            using (ZipFile zip = new ZipFile(Path.Combine(folder, numeroCIPP + ".zip")))
             {
                 string csvpath;
                 if (!string.IsNullOrEmpty(dadosCIPPCSV))
