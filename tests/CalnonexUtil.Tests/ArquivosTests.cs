@@ -86,6 +86,10 @@ namespace CalnonexUtil.Tests
             Assert.Equal(Color.Red.ToArgb(), ((Bitmap)img.GetImage).GetPixel(2, 1).ToArgb());
             Assert.Equal(CompuString.CriptoMD5(mime), img.GetAssinaturaInMd5);
             Assert.Equal(32, img.GetAssinaturaInString.Length);
+            // The mime text as a string gives the same image and signature.
+            var texto = new CompuImage(Mime(png, 7), true);
+            Assert.Equal(Color.Red.ToArgb(), ((Bitmap)texto.GetImage).GetPixel(2, 1).ToArgb());
+            Assert.Equal(img.GetAssinaturaInMd5, texto.GetAssinaturaInMd5);
 
             var bruta = new CompuImage(png, false);
             Assert.Equal(CompuString.CriptoMD5(png), bruta.GetAssinaturaInMd5);

@@ -60,7 +60,8 @@ namespace Calnonex.Util.IO
 
                     if (isMime == true)
                     {
-                        bytesImg = CompuString.mineToBinario(Mime);
+                        // SetValues decodes the mime text itself.
+                        bytesImg = Encoding.UTF8.GetBytes(Mime);
                     }
                     else
                     {
