@@ -1,3 +1,4 @@
+using System;
 using System.Data;
 using System.Linq;
 using System.Data.SqlClient;
@@ -29,6 +30,27 @@ namespace Banco.Tests
             using (var leitor = cmd.GetReader())
                 DataConvert.MontaDataTableInDataSet(ref dados, leitor, "Cor");
             Assert.Equal("GRAFITE", Assert.Single(dados.Tables["Cor"].Rows.Cast<DataRow>())["Nome"]);
+        }
+
+        [Fact]
+        public void GravaAlteraEApagaComColecaoDeParametros()
+        {
+            var parametros = new SqlCommand().Parameters;
+            parametros.Add("@CodCor", SqlDbType.Int).Value = 903;
+            parametros.Add("@Nome", SqlDbType.VarChar).Value = "OCRE";
+            using (var con = new SqlConnection(_banco.BaseVistoria))
+            {
+                con.Open();
+                var cmd = new CompuCommand("", con);
+                Func<object> nome = () => new SqlCommand("SELECT Nome FROM Cor WHERE CodCor = 903", con).ExecuteScalar();
+                cmd.ExecInsert("INSERT INTO Cor (CodCor, Nome) VALUES (@CodCor, @Nome)", parametros);
+                Assert.Equal("OCRE", nome());
+                parametros["@Nome"].Value = "SIENA";
+                cmd.ExecUpdate("UPDATE Cor SET Nome = @Nome WHERE CodCor = @CodCor", parametros);
+                Assert.Equal("SIENA", nome());
+                cmd.ExecDelete("DELETE FROM Cor WHERE CodCor = @CodCor", parametros);
+                Assert.Null(nome());
+            }
         }
 
         [Fact]

@@ -100,7 +100,7 @@ namespace Calnonex.Util.Data
             foreach (SqlParameter objParametro in aParams)
             {
 
-                this.aCmd.Parameters.Add(objParametro);
+                this.aCmd.Parameters.Add((SqlParameter)((ICloneable)objParametro).Clone());
 
             }//foreach
 
