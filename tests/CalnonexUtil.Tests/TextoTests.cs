@@ -24,6 +24,8 @@ namespace CalnonexUtil.Tests
             Assert.Equal("12:30", d.InsereDoisPontos("1230"));
             Assert.Equal(90, CompuDateTime.DateDiff("m", new DateTime(2024, 1, 1, 10, 0, 0), new DateTime(2024, 1, 1, 11, 30, 0)));
             Assert.Equal(31, CompuDateTime.DateDiff("d", new DateTime(2024, 1, 1), new DateTime(2024, 2, 1)));
+            Assert.Equal(4, CompuDateTime.DateDiff("q", new DateTime(2024, 1, 1), new DateTime(2025, 1, 1)));
+            Assert.Equal(36, CompuDateTime.DateDiff("q", new DateTime(2015, 1, 1), new DateTime(2024, 1, 1)));
             Assert.True(CompuDateTime.IsDate("2024-03-05"));
 
             Assert.Equal("00042", CompuString.formatLeft("42", '0', "00000"));

@@ -37,7 +37,7 @@ namespace Calnonex.Util.Date
                         itRetorno = Convert.ToInt32(objInterval.TotalDays / 365);
                         break;
                     case "q":
-                        itRetorno = Convert.ToInt32(objInterval.TotalDays / 365 / 4);
+                        itRetorno = Convert.ToInt32(objInterval.TotalDays / 365 * 4);
                         break;
                     default:
                         itRetorno = Convert.ToInt32(objInterval.TotalDays);
