@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Text;
 using Ini;
 using VistoriaPro.Integracao;
 using VistoriaPro.Integracao.LinhaMecanizada;
@@ -40,6 +41,23 @@ namespace Integracao.Tests
                 Assert.False(File.Exists(arquivo));
                 Assert.True(File.Exists(dados.CaminhoArquivo));
                 Assert.StartsWith("ABC1234_", Path.GetFileName(dados.CaminhoArquivo));
+            }
+        }
+
+        [Fact]
+        public void BeissbarthLeArquivoEmWindows1252()
+        {
+            using (var c = new Cenario("pt-BR"))
+            {
+                // The equipment writes its files in the ANSI code page of Windows.
+                var arquivo = Path.Combine(c.Pasta, "resultado.ini");
+                File.WriteAllText(arquivo, string.Join("\r\n", "[Input]", "RegisterNr=ABC-1234", "Model=CITROËN C3 ÉLAN", "Operator=João"),
+                    Encoding.GetEncoding(1252));
+
+                var dados = FabricaIntegracao.CriaIntegracaoLinhaMecanizada(SistemaIntegracaoLinhaMecanizada.Beissbarth, arquivo).Importar("");
+
+                Assert.Equal("CITROËN C3 ÉLAN", dados.MarcaModelo);
+                Assert.Equal("João", dados.Inspetor);
             }
         }
 
@@ -135,7 +153,8 @@ namespace Integracao.Tests
                 Assert.Equal(Path.Combine(c.Pasta, "ABC1234_02122026_081500.ini"), caminho);
                 var ini = new IniFile(caminho);
                 Assert.Equal("MARIA SILVA", ini.IniReadValue("Dados do Proprietario", "Nome"));
-                Assert.Equal("RUA A, 1", ini.IniReadValue("dados do proprietario", "Endereço"));
+                Assert.Equal("RUA A, 1", ini.IniReadValue("dados do proprietario", "ENDEREÇO"));
+                Assert.Contains("Data Fabricação=01/01/2015", File.ReadAllLines(caminho, Encoding.GetEncoding(1252)));
                 Assert.Equal("ABC1234", ini.IniReadValue("Dados do Veiculo", "Placa"));
                 Assert.Equal("9BWZZZ377VT004251", ini.IniReadValue("Dados do Veiculo", "Chassi"));
                 Assert.Equal("01/01/2015", ini.IniReadValue("Dados do Veiculo", "Data Fabricação"));
