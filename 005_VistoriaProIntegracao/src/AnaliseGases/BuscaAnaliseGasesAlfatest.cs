@@ -77,7 +77,7 @@ namespace VistoriaPro.Integracao.AnaliseGases {
             a.RotacaoMarchaAlta=(int?)x.Attribute("ma_rpm");
 
             // Idle readings are required, and a missing attribute throws. High-speed readings are
-            // optional and stay null when absent.
+            // optional and stay 0 when absent.
             a.HCMarchaLenta=(int)x.Attribute("ml_hcc");
             
             if(x.Attribute("ma_hcc")!=null) a.HCMarchaAlta=(int)x.Attribute("ma_hcc");
