@@ -214,7 +214,8 @@ namespace VistoriaPro.PELSATRA.Servicos
                 Chegada = DateTime.Now,
                 VeiculoVistoria = Consultar(placa, null, renavam),
                 ValidacaoVistoria = ObterValidacaoVistoria(placa),
-                OrdemServico = Ativos<OrdemServico>(x => Igual(x.Placa, placa)).LastOrDefault(),
+                // A vehicle received without an order of its own gets one, numbered as any other.
+                OrdemServico = Ativos<OrdemServico>(x => Igual(x.Placa, placa)).LastOrDefault() ?? GravarOrdemServicoVeiculo(placa, null, 0, Certificado.CSV),
                 PodeAtender = true
             });
         }
