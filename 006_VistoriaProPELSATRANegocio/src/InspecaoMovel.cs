@@ -469,6 +469,7 @@ namespace VistoriaPro.PELSATRA.Negocio
             GravouVideo = inspecaoMovel.GravouVideo;
             Maquina = inspecaoMovel.Maquina;
             Situacao = (SituacaoInspecaoMovel)inspecaoMovel.CodSituacaoInspecaoMovel;
+            TipoOrgao = (TipoOrgao)inspecaoMovel.CodTipoOrgao;
             Conforme = inspecaoMovel.Conforme;
             ArquivoFilmagem = inspecaoMovel.ArquivoFilmagem;
             Chassi = inspecaoMovel.NumeroChassi;
@@ -997,7 +998,7 @@ namespace VistoriaPro.PELSATRA.Negocio
         {
             DateTime d = this.DataHoraAquisicaoServidor;
             string arq = String.Format("{0}_{1}_{2}_{3}_{4}_{5}_{6}", d.Year, d.Month, d.Day, d.Hour, d.Minute, d.Second, d.Millisecond);
-            string completo = path + "\\" + arq;
+            string completo = Path.Combine(path, arq);
 
             this.FotoDianteira.Save(completo + "_Dianteira.jpg");
             this.FotoPanoramica.Save(completo + "_Panoramica.jpg");
@@ -1005,7 +1006,7 @@ namespace VistoriaPro.PELSATRA.Negocio
 
             if (Parametro.Instancia.ExportarImagensFormatoReduzido)
             {
-                string pathReduzido = path + "\\especiais_320_240";
+                string pathReduzido = Path.Combine(path, "especiais_320_240");
                 if (!Directory.Exists(pathReduzido))
                 {
                     Directory.CreateDirectory(pathReduzido);
@@ -1016,7 +1017,7 @@ namespace VistoriaPro.PELSATRA.Negocio
                 Image reduzidaTraseira = Imagem.Redimensionar(Imagem.Recortar(FotoTraseira, FotoTraseira.Width, FotoTraseira.Height - 30), LarguraReduzida, AlturaReduzida, 25, 0);
                 Image reduzidaPanoramica = Imagem.Redimensionar(Imagem.Recortar(FotoPanoramica, FotoPanoramica.Width, FotoPanoramica.Height - 30), LarguraReduzida, AlturaReduzida, 25, 0);
 
-                completo = pathReduzido + "\\" + arq;
+                completo = Path.Combine(pathReduzido, arq);
                 reduzidaDianteira.Save(completo + "_320_240_Dianteira.jpg");
                 reduzidaPanoramica.Save(completo + "_320_240_Panoramica.jpg");
                 reduzidaTraseira.Save(completo + "_320_240_Traseira.jpg");

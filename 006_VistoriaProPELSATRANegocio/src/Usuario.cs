@@ -7,7 +7,8 @@ namespace VistoriaPro.PELSATRA.Negocio
     /// <summary>
     /// Inspector or technical manager. The local Usuario table keeps the users of the portal
     /// (CodUGC is their portal code); the portal lists, read from the UGC service, also carry the
-    /// biometric and ZALDENEX codes, and there Codigo is the portal code.
+    /// biometric and ZALDENEX codes. In both Codigo is the portal code, which the program also
+    /// sends and reads as the user's DENATRAN number.
     /// </summary>
     public class Usuario
     {
@@ -28,7 +29,7 @@ namespace VistoriaPro.PELSATRA.Negocio
 
         private Usuario(Persistencia.Usuario u)
         {
-            Codigo = u.CodUsuario;
+            Codigo = u.CodUGC.GetValueOrDefault();
             Nome = u.Nome;
             CPF = u.CPF;
             CREA = u.CREA;
@@ -69,7 +70,7 @@ namespace VistoriaPro.PELSATRA.Negocio
         }
 
         /// <summary>
-        /// Null when the code is null or not in the table.
+        /// By portal code; null when the code is null or not in the table.
         /// </summary>
         public static Usuario BuscarPorCodigo(int? codigo)
         {
