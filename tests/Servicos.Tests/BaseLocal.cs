@@ -36,7 +36,7 @@ namespace Servicos.Tests
             Programa.ValidarLogin("12345678909", "1234", false);
         }
 
-        private static void Sincronizar(Func<string, bool> fim)
+        internal static void Sincronizar(Func<string, bool> fim)
         {
             var pronto = new ManualResetEventSlim();
             Sincronizacao.Instancia.Atualiza(m => { if (fim(m)) pronto.Set(); });

@@ -8,6 +8,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Xml.Serialization;
 
 namespace VistoriaPro.PELSATRA.Servicos
@@ -57,11 +58,44 @@ namespace VistoriaPro.PELSATRA.Servicos
                                 _semente = (Semente)Xml(typeof(Semente)).Deserialize(s);
                         else
                             _semente = new Semente();
+                        Carregada(_semente);
                     }
                     return _semente;
                 }
             }
-            set { lock (Trava) _semente = value; }
+            set { lock (Trava) Carregada(_semente = value); }
+        }
+
+        /// <summary>When the seed was loaded, which is when its rows changed; a test may date it back.</summary>
+        public static DateTime CargaSemente { get; set; }
+
+        private static readonly ConditionalWeakTable<object, object> _alteracoes = new ConditionalWeakTable<object, object>();
+        private static readonly object DaSemente = new object();
+
+        /// <summary>
+        /// When a row of the reference tables changed: the seed's rows as of the seed's load, a
+        /// row put in later as of the first answer of the tables after it. A row changed in place
+        /// keeps its time.
+        /// </summary>
+        internal static DateTime Alteracao(object linha)
+        {
+            lock (Trava)
+            {
+                var d = _alteracoes.GetValue(linha, x => DateTime.Now);
+                return d == DaSemente ? CargaSemente : (DateTime)d;
+            }
+        }
+
+        private static void Carregada(Semente semente)
+        {
+            CargaSemente = DateTime.Now;
+            if (semente != null && semente.DadosBasicos != null)
+                foreach (var p in typeof(UGC.DadoBasico).GetProperties())
+                    foreach (var linha in (Array)p.GetValue(semente.DadosBasicos) ?? new object[0])
+                    {
+                        _alteracoes.Remove(linha);
+                        _alteracoes.Add(linha, DaSemente);
+                    }
         }
 
         /// <summary>Next number of a numbering series, starting at 1.</summary>

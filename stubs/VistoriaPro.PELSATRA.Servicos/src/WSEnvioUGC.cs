@@ -88,10 +88,24 @@ namespace VistoriaPro.PELSATRA.Servicos
             return Servidor.Semente.ParametrosGerais;
         }
 
-        /// <summary>The seed keeps no change dates, so every table is answered whole.</summary>
+        /// <summary>The rows of each table changed since the date given (see Servidor.Alteracao).</summary>
         public static DadoBasico BuscaDadosBasicos(DateTime ultimaAtualizacao)
         {
-            return Servidor.Semente.DadosBasicos;
+            var dados = Servidor.Semente.DadosBasicos;
+            if (dados == null)
+                return null;
+            var alterados = new DadoBasico();
+            foreach (var p in typeof(DadoBasico).GetProperties())
+            {
+                var tabela = (Array)p.GetValue(dados);
+                if (tabela == null)
+                    continue;
+                var linhas = tabela.Cast<object>().Where(l => Alteracao(l) >= ultimaAtualizacao).ToArray();
+                var novas = Array.CreateInstance(p.PropertyType.GetElementType(), linhas.Length);
+                Array.Copy(linhas, novas, linhas.Length);
+                p.SetValue(alterados, novas);
+            }
+            return alterados;
         }
 
         public static void GravaAtualizacaoDadosBasicos(params DateTime[] datas)
@@ -115,10 +129,11 @@ namespace VistoriaPro.PELSATRA.Servicos
         public static SaidaAviso[] ListarAviso() { return Servidor.Semente.Avisos.ToArray(); }
         public static SaidaItemConfiguracao[] ListarItemConfiguracao() { return Servidor.Semente.ItensConfiguracao.ToArray(); }
 
-        /// <summary>The seed's client records carry no name or document to match on.</summary>
+        /// <summary>Clients whose name holds the name given, with the CPF and CNPJ given.</summary>
         public static List<Pessoa> BuscarCliente(string nome, string cpf, string cnpj)
         {
-            return Servidor.Semente.Clientes.ToList();
+            return Servidor.Semente.Clientes.Where(x => (string.IsNullOrWhiteSpace(nome) || x.Nome != null && x.Nome.IndexOf(nome.Trim(), StringComparison.OrdinalIgnoreCase) >= 0)
+                && Igual(x.CPF, cpf) && Igual(x.CNPJ, cnpj)).ToList();
         }
 
         public static CEP ListarCEPPorNumero(string cep)
@@ -994,8 +1009,11 @@ namespace VistoriaPro.PELSATRA.Servicos
             return Documento(Primeiro<InspecaoVistoriaSCLV>(i => i.NumeroLaudoDENATRAN == numero && i.DigitoVerificadorDENATRAN == digito)?.InspecaoMovel);
         }
 
+        /// <summary>A report sent for the first time gets its code; each sending is a new analysis.</summary>
         public static void GravarAnaliseProcede(AnaliseLaudoProcede a)
         {
+            if (a.CodigoLaudo == 0)
+                a.CodigoLaudo = Proximo("LaudoProcede");
             if (a.CodigoAnalise == 0)
                 a.CodigoAnalise = Proximo("AnaliseProcede");
             Guardar(a);
@@ -1064,9 +1082,7 @@ namespace VistoriaPro.PELSATRA.Servicos
         public static List<Escopo> ListarEscopoAutorizacao(int numero)
         {
             var a = Servidor.Semente.Autorizacoes.FirstOrDefault(x => x.Codigo == numero);
-            return a == null || Servidor.Semente.DadosBasicos == null || Servidor.Semente.DadosBasicos.Escopos == null
-                ? new List<Escopo>()
-                : Servidor.Semente.DadosBasicos.Escopos.ToList();
+            return a == null || a.Escopos == null ? new List<Escopo>() : a.Escopos.ToList();
         }
 
         public static byte[] ObterBinarioAutorizacao(int numero)
@@ -1102,30 +1118,39 @@ namespace VistoriaPro.PELSATRA.Servicos
             return Primeiro<DeclaracaoSeloGNV>(d => d.Codigo == codigo);
         }
 
-        public static List<DeclaracaoSeloGNV> ListarDeclaracaoSeloGNV(string placa, string chassi, string cpf, DateTime dataInicial, DateTime dataFinal)
+        public static List<DeclaracaoSeloGNV> ListarDeclaracaoSeloGNV(string placa, string chassi, string numeroInspecao, DateTime dataInicial, DateTime dataFinal)
         {
-            return Ativos<DeclaracaoSeloGNV>(d => Igual(d.Placa, placa) && Igual(d.Chassi, chassi) && Igual(d.CPFCondutor, cpf) && Entre(d.Data, dataInicial, dataFinal));
+            return Ativos<DeclaracaoSeloGNV>(d => Igual(d.Placa, placa) && Igual(d.Chassi, chassi) && Igual(d.NumeroInspecao, numeroInspecao) && Entre(d.Data, dataInicial, dataFinal));
         }
 
+        /// <summary>A complaint gets its protocol number.</summary>
         public static string GravarReclamacaoInmetro(ReclamacaoInmetro r)
         {
+            r.NumeroProtocolo = Proximo("ReclamacaoInmetro").ToString();
             Guardar(r);
-            return Proximo("ReclamacaoInmetro").ToString();
+            return r.NumeroProtocolo;
         }
 
+        /// <summary>The situation is given by the name or the number of its member.</summary>
         public static List<ReclamacaoInmetro> ListarReclamacoesInmetro(DateTime dataInicial, DateTime dataFinal, string protocolo, string situacao)
         {
-            return Registros<ReclamacaoInmetro>().Where(g => !g.Cancelado && Entre(g.DataHora, dataInicial, dataFinal)).Select(g => g.Dado).ToList();
+            StatusReclamacaoInmetro s;
+            return Registros<ReclamacaoInmetro>().Where(g => !g.Cancelado && Entre(g.DataHora, dataInicial, dataFinal) && Igual(g.Dado.NumeroProtocolo, protocolo)
+                && (string.IsNullOrWhiteSpace(situacao) || Enum.TryParse(situacao, true, out s) && g.Dado.Situacao == s)).Select(g => g.Dado).ToList();
         }
 
+        /// <summary>A history entry gives its complaint the situation that it records.</summary>
         public static void GravarReclamacaoInmetroHistorico(ReclamacaoInmetroHistorico h)
         {
             Guardar(h);
+            var r = Primeiro<ReclamacaoInmetro>(x => x.NumeroProtocolo == h.Protocolo);
+            if (r != null)
+                r.Situacao = h.Situacao;
         }
 
         public static List<ReclamacaoInmetroHistorico> ListarReclamacaoInmetroHistorico(string protocolo)
         {
-            return Ativos<ReclamacaoInmetroHistorico>(h => true);
+            return Ativos<ReclamacaoInmetroHistorico>(h => Igual(h.Protocolo, protocolo));
         }
 
         #endregion

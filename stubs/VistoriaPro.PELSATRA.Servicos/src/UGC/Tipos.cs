@@ -58,6 +58,7 @@ namespace VistoriaPro.PELSATRA.Servicos.UGC
         public DateTime DataValidade { get; set; }
         public SituacaoAutorizacao Situacao { get; set; }
         public string Descricao { get; set; }
+        public Escopo[] Escopos { get; set; }
     }
 
     public class AutorizacaoPreviaCSV
@@ -2127,6 +2128,9 @@ namespace VistoriaPro.PELSATRA.Servicos.UGC
     public class Pessoa
     {
         public int Codigo { get; set; }
+        public string Nome { get; set; }
+        public string CPF { get; set; }
+        public string CNPJ { get; set; }
     }
 
     public class PessoaEmpresaServico
@@ -2184,10 +2188,14 @@ namespace VistoriaPro.PELSATRA.Servicos.UGC
 
     public class ReclamacaoInmetro
     {
+        public string NumeroProtocolo { get; set; }
+        public StatusReclamacaoInmetro Situacao { get; set; }
     }
 
     public class ReclamacaoInmetroHistorico
     {
+        public string Protocolo { get; set; }
+        public StatusReclamacaoInmetro Situacao { get; set; }
     }
 
     public enum ResolucaoAnaliseGases
