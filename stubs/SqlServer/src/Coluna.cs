@@ -9,7 +9,7 @@ using System.Text.RegularExpressions;
 
 namespace SqlServer
 {
-    internal enum TipoColuna { Int, Bit, Float, Decimal, DateTime, Date, Texto, TextoMax, Binario, Guid }
+    internal enum TipoColuna { Int, Bit, Float, Decimal, DateTime, DateTime2, Date, Texto, TextoMax, Binario, Guid }
 
     internal sealed class Coluna
     {
@@ -47,7 +47,8 @@ namespace SqlServer
                     break;
                 case "money": c.Tipo = TipoColuna.Decimal; c.Precisao = 19; c.Escala = 4; break;
                 case "smallmoney": c.Tipo = TipoColuna.Decimal; c.Precisao = 10; c.Escala = 4; break;
-                case "datetime": case "smalldatetime": case "datetime2": case "datetimeoffset": c.Tipo = TipoColuna.DateTime; break;
+                case "datetime": case "smalldatetime": case "datetimeoffset": c.Tipo = TipoColuna.DateTime; break;
+                case "datetime2": c.Tipo = TipoColuna.DateTime2; break;
                 case "date": c.Tipo = TipoColuna.Date; break;
                 case "char": case "varchar": case "nchar": case "nvarchar": case "sysname":
                     c.Tipo = TipoColuna.Texto;
@@ -114,6 +115,7 @@ namespace SqlServer
                 case TipoColuna.Float: e.Byte(0x6D); e.Byte(8); break;
                 case TipoColuna.Decimal: e.Byte(0x6A); e.Byte(17); e.Byte(Precisao); e.Byte(Escala); break;
                 case TipoColuna.DateTime: e.Byte(0x6F); e.Byte(8); break;
+                case TipoColuna.DateTime2: e.Byte(0x2A); e.Byte(7); break;
                 case TipoColuna.Date: e.Byte(0x28); break;
                 case TipoColuna.Texto: e.Byte(0xE7); e.UShort(Tamanho * 2); e.Bytes(Colacao); break;
                 case TipoColuna.TextoMax: e.Byte(0xE7); e.UShort(0xFFFF); e.Bytes(Colacao); break;
@@ -157,6 +159,16 @@ namespace SqlServer
                     e.Byte(8);
                     e.Int(dias);
                     e.UInt(tiques);
+                    break;
+                case TipoColuna.DateTime2:
+                    // datetime2(7): the time in 100 ns units (5 bytes), then the days since 0001-01-01 (3 bytes)
+                    if (nulo) { e.Byte(0); break; }
+                    var dt2 = ParaData(v);
+                    var hora = BitConverter.GetBytes((dt2 - dt2.Date).Ticks);
+                    var dias2 = (dt2.Date - DateTime.MinValue).Days;
+                    e.Byte(8);
+                    e.Bytes(Sub(hora, 5));
+                    e.Byte((byte)dias2); e.Byte((byte)(dias2 >> 8)); e.Byte((byte)(dias2 >> 16));
                     break;
                 case TipoColuna.Date:
                     if (nulo) { e.Byte(0); break; }
