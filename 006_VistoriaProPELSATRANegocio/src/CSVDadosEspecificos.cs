@@ -66,7 +66,7 @@ namespace VistoriaPro.PELSATRA.Negocio
         static void PopularCaracteristicas(InspecaoCSVSerpro inspecao, List<DadoEspecificoCSV> dadosEspecificosSelecionados, List<InspecaoVeiculoCaracteristica> caracteristicas)
         {
             // Reassessed data, when present, takes precedence over the selected data.
-            var dadosEspecificos = inspecao.DadosEspecificosConsultaPorNumero.Count > 0 ? inspecao.DadosEspecificosConsultaPorNumero : dadosEspecificosSelecionados;
+            var dadosEspecificos = inspecao.DadosEspecificosConsultaPorNumero?.Count > 0 ? inspecao.DadosEspecificosConsultaPorNumero : dadosEspecificosSelecionados;
 
             foreach (var item in dadosEspecificos)
                 AdicionarCaracteristica(caracteristicas, item);

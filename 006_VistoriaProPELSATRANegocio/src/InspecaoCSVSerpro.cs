@@ -999,6 +999,7 @@ namespace VistoriaPro.PELSATRA.Negocio
             Veiculo.MetodoAnoFabricacao = CalculaDataVencimento;
 
             Escopos = new List<EscopoCSV>();
+            DadosEspecificos = new List<InspecaoVeiculoCaracteristica>();
 
             CI = new InspecaoCSVSerproCI(DataInspecao);
             if (!string.IsNullOrEmpty(InspecaoMovelCSV.Latitude))

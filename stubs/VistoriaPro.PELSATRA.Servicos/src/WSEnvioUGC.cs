@@ -267,7 +267,7 @@ namespace VistoriaPro.PELSATRA.Servicos
                 Combustivel = (t.Combustivel ?? new Combustivel[0]).FirstOrDefault(x => x.Codigo == e.CodigoCombustivel) ?? new Combustivel { Codigo = e.CodigoCombustivel },
                 Carrocaria = (t.Carrocarias ?? new Carrocaria[0]).FirstOrDefault(x => x.Codigo == e.CodigoCarrocaria) ?? new Carrocaria { Codigo = e.CodigoCarrocaria },
                 CategoriaVeiculo = (t.CategoriasVeiculo ?? new CategoriaVeiculo[0]).FirstOrDefault(x => x.Codigo == e.CodigoCategoria) ?? new CategoriaVeiculo { Codigo = e.CodigoCategoria },
-                Cidade = (t.Cidades ?? new Cidade[0]).FirstOrDefault(x => x.Codigo == e.CodigoCidade) ?? new Cidade { Codigo = e.CodigoCidade },
+                Cidade = e.CodigoCidade == 0 ? null : (t.Cidades ?? new Cidade[0]).FirstOrDefault(x => x.Codigo == e.CodigoCidade) ?? new Cidade { Codigo = e.CodigoCidade },
                 UF = (t.UFs ?? new UF[0]).FirstOrDefault(x => x.Sigla == e.SiglaUF) ?? new UF { Sigla = e.SiglaUF },
                 // The express entry carries the program's own codes, one above the service's.
                 Classificacao = e.CodigoClassificacao > 0 ? (ClassificacaoVeiculo)(e.CodigoClassificacao - 1) : (ClassificacaoVeiculo?)null,
@@ -350,6 +350,7 @@ namespace VistoriaPro.PELSATRA.Servicos
                 Sinistro = e.Sinistro,
                 Checklist = new Checklist { Codigo = e.CodigoCheckList },
                 CodInspecaoCSVSerpro = e.CodInspecaoCSVSerpro,
+                Fotos = new InspecaoFoto[0],
                 NumeroCIGlobal = Proximo("CI")
             };
             if (i.Conforme)
@@ -438,6 +439,7 @@ namespace VistoriaPro.PELSATRA.Servicos
         public static InspecaoCIV CadastrarCIV(InspecaoCIV i, int codigoUsuario)
         {
             i.Codigo = Proximo("InspecaoCIV");
+            i.Fotos = i.Fotos ?? new InspecaoFoto[0];
             i.NumeroCIV = Proximo("CIV");
             if (!i.Conforme)
                 i.NumeroCIVNaoConforme = Proximo("CIVNaoConforme");
@@ -464,9 +466,9 @@ namespace VistoriaPro.PELSATRA.Servicos
         public static InspecaoCIPP CadastrarCIPP(InspecaoCIPP i, int codigoUsuario)
         {
             i.Codigo = Proximo("InspecaoCIPP");
-            if (i.Conforme)
-                i.NumeroCIPP = Proximo("CIPP");
-            else
+            i.Fotos = i.Fotos ?? new InspecaoFoto[0];
+            // The CIPP number is the one typed in the program; the server numbers only the non-conformities.
+            if (!i.Conforme)
                 i.NumeroRNC = Proximo("CIPPRNC");
             i.UsuarioDigitacao = i.UsuarioDigitacao ?? UsuarioPortal(codigoUsuario);
             return Guardar(i);
@@ -498,6 +500,7 @@ namespace VistoriaPro.PELSATRA.Servicos
         public static InspecaoGLPFracionado CadastrarGLPFracionado(InspecaoGLPFracionado i, int codigoUsuario)
         {
             i.Codigo = Proximo("InspecaoGLP");
+            i.Fotos = i.Fotos ?? new InspecaoFoto[0];
             i.NumeroGLP = Proximo("GLP");
             i.DigitoVerificador = Digito(i.NumeroGLP);
             i.UsuarioDigitacao = i.UsuarioDigitacao ?? UsuarioPortal(codigoUsuario);
@@ -544,15 +547,17 @@ namespace VistoriaPro.PELSATRA.Servicos
                 glp.AnexouImagemCertificado = true;
         }
 
+        /// <summary>A request gets its order number, by which it is listed, updated, confirmed and cancelled.</summary>
         public static void SolicitaNumeracaoGLP(InspecaoGLPFracionadoNumeracao n, int codigoEmpresa)
         {
+            n.NumeroOrdemConfeccao = Proximo("OrdemConfeccaoGLP").ToString();
             Guardar(n);
         }
 
-        public static List<InspecaoGLPFracionadoNumeracao> ListarSolicitacoesNumeracaoGLP(DateTime? dataInicial, DateTime? dataFinal, string tipoCertificado)
+        public static List<InspecaoGLPFracionadoNumeracao> ListarSolicitacoesNumeracaoGLP(DateTime? dataInicial, DateTime? dataFinal, string numeroOrdemProtocolo)
         {
             return Registros<InspecaoGLPFracionadoNumeracao>().Where(g => !g.Cancelado && Entre(g.DataHora, dataInicial, dataFinal))
-                .Select(g => g.Dado).Where(n => Igual(n.TipoCertificado, tipoCertificado)).ToList();
+                .Select(g => g.Dado).Where(n => Igual(n.NumeroOrdemConfeccao, numeroOrdemProtocolo)).ToList();
         }
 
         public static void AtualizarNumeracaoGLP(InspecaoGLPFracionadoNumeracao n, int codigoEmpresa)
@@ -562,8 +567,6 @@ namespace VistoriaPro.PELSATRA.Servicos
                 var g = Registros<InspecaoGLPFracionadoNumeracao>().LastOrDefault(x => x.Dado.NumeroOrdemConfeccao == n.NumeroOrdemConfeccao);
                 if (g != null)
                     g.Dado = n;
-                else
-                    Guardar(n);
             }
         }
 
@@ -605,6 +608,7 @@ namespace VistoriaPro.PELSATRA.Servicos
         public static InspecaoLIT CadastrarLIT(InspecaoLIT i, int codigoUsuario)
         {
             i.Codigo = Proximo("InspecaoLIT");
+            i.Fotos = i.Fotos ?? new InspecaoFoto[0];
             i.NumeroLIT = Proximo("LIT");
             i.UsuarioDigitacao = i.UsuarioDigitacao ?? UsuarioPortal(codigoUsuario);
             return Guardar(i);
@@ -659,6 +663,7 @@ namespace VistoriaPro.PELSATRA.Servicos
         public static InspecaoCSV CadastraCSV(InspecaoCSV i, int codigoUsuario)
         {
             i.Codigo = Proximo("InspecaoCSV");
+            i.Fotos = i.Fotos ?? new InspecaoFoto[0];
             i.NumeroCSV = Proximo("CSV");
             i.DigitoVerificadorCSV = Digito(i.NumeroCSV.Value);
             i.UsuarioDigitacao = i.UsuarioDigitacao ?? UsuarioPortal(codigoUsuario);
@@ -728,7 +733,7 @@ namespace VistoriaPro.PELSATRA.Servicos
                 NumeroChassi = new NumeroChassi { Valor = e.Chassi },
                 VeiculoAtual = Veiculo(e.Veiculo),
                 VeiculoOriginal = Veiculo(e.VeiculoOriginal),
-                Fotos = e.Fotos,
+                Fotos = e.Fotos ?? new InspecaoFoto[0],
                 CodInspecaoMovel = e.CodInspecaoMovel,
                 DadosEspecificos = e.DadosEspecificos,
                 Opacidade = e.Opacidade,
@@ -928,7 +933,9 @@ namespace VistoriaPro.PELSATRA.Servicos
                 Placa = Valor(g.Dado.Placa),
                 DataHoraVistoria = g.Dado.DataInspecao,
                 DataHoraEmissao = g.DataHora,
-                Status = g.Cancelado ? "Cancelado" : g.Dado.Conforme ? "Aprovado" : "Reprovado"
+                // The codes the program reads (Enums.SiglasUGCSituacaoLaudo): D cancelled, I non-conforming,
+                // N awaiting the period in which it may still be cancelled; no DETRAN side accepts it (A).
+                Status = g.Cancelado ? "D" : g.Dado.Conforme ? "N" : "I"
             };
         }
 
@@ -1139,12 +1146,19 @@ namespace VistoriaPro.PELSATRA.Servicos
             return i.Codigo;
         }
 
-        public static void EnviarEdicaoInspecaoMovel(int codigo, byte[] traseira, byte[] dianteira, byte[] panoramica, string placa, string chassi, string usuario)
+        /// <summary>The edited capture's rear, front and wide photos (categories 11, 12 and 25) replace those kept, with their hashes.</summary>
+        public static void EnviarEdicaoInspecaoMovel(int codigo, byte[] traseira, byte[] dianteira, byte[] panoramica, string hashTraseira, string hashDianteira, string hashPanoramica)
         {
             var i = Primeiro<InspecaoMovel>(x => x.Codigo == codigo);
-            if (i != null)
-                i.Placa = placa;
-            Anotar("Edição da inspeção móvel {0} por {1}: placa {2}, chassi {3}", codigo, usuario, placa, chassi);
+            if (i == null)
+                return;
+            var editadas = new[]
+            {
+                new InspecaoMovelFoto { CodCategoriaFoto = 11, Foto = traseira, HashImagem = hashTraseira },
+                new InspecaoMovelFoto { CodCategoriaFoto = 12, Foto = dianteira, HashImagem = hashDianteira },
+                new InspecaoMovelFoto { CodCategoriaFoto = 25, Foto = panoramica, HashImagem = hashPanoramica }
+            }.Where(f => f.Foto != null).ToList();
+            i.Fotos = (i.Fotos ?? new InspecaoMovelFoto[0]).Where(f => !editadas.Any(x => x.CodCategoriaFoto == f.CodCategoriaFoto)).Concat(editadas).ToArray();
         }
 
         public static void GravarDianteiraMovimento(int codigo, byte[] dianteira, string resumo)
@@ -1178,6 +1192,9 @@ namespace VistoriaPro.PELSATRA.Servicos
             if (foto.Binario != null && foto.Binario.Codigo == 0)
                 foto.Binario.Codigo = Proximo("Binario");
             Guardar(foto);
+            var glp = ObterGLP(foto.CodigoInspecao);
+            if (glp != null)
+                glp.Fotos = glp.Fotos.Concat(new[] { new InspecaoFoto { Codigo = foto.Codigo, CodigoInspecao = foto.CodigoInspecao, Descricao = foto.Descricao, Binario = foto.Binario, TipoFoto = foto.TipoFoto } }).ToArray();
         }
 
         public static byte[] ObterFoto(int codigoBinario)

@@ -14,6 +14,7 @@ namespace VistoriaPro.PELSATRA.Servicos
         public static InspecaoLITDAERRS CadastrarLITDAERRS(InspecaoLITDAERRS i, int codigoUsuario)
         {
             i.Codigo = Proximo("InspecaoLITDAERRS");
+            i.Fotos = i.Fotos ?? new InspecaoFoto[0];
             i.NumeroLaudo = Proximo("LITDAERRS");
             i.DigitoVerificador = Digito(i.NumeroLaudo);
             if (i.UsuarioDigitacao == null)

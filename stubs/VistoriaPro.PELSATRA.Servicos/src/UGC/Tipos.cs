@@ -2309,10 +2309,16 @@ namespace VistoriaPro.PELSATRA.Servicos.UGC
         Vencido
     }
 
+    // Two above the program's SituacaoCSV, which InspecaoCSV reads back as the value less 2.
     public enum SituacaoCSV
     {
-        Conforme,
-        NaoConforme
+        SalvoLocalmente = 3,
+        AguardandoPrazo,
+        NaoConforme,
+        Aceito,
+        Desativado,
+        Vencido,
+        Conforme = Aceito
     }
 
     public enum SituacaoCSVSerpro
@@ -2457,9 +2463,12 @@ namespace VistoriaPro.PELSATRA.Servicos.UGC
         PrePago
     }
 
+    // One below the program's TipoDadosVeiculo, as InspecaoVeiculo converts it.
     public enum TipoDadosVeiculo
     {
-        Anteriores
+        Originais,
+        Anteriores,
+        Atuais
     }
 
     public class TipoDocumentoFiscal
