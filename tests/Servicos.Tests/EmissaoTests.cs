@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using VistoriaPro.PELSATRA.Negocio;
+using VistoriaPro.PELSATRA.Negocio.Enums;
 using Xunit;
 
 namespace Servicos.Tests
@@ -25,15 +27,21 @@ namespace Servicos.Tests
             return captura;
         }
 
+        /// <summary>The owner and the order, as the certificate screens fill them.</summary>
+        private static T Preencher<T>(T inspecao) where T : Inspecao
+        {
+            inspecao.Proprietario = "Proprietário Exemplo";
+            inspecao.DataNascimento = new DateTime(1980, 1, 1);
+            inspecao.NumeroOS = "1";
+            return inspecao;
+        }
+
         [Fact]
         public void CVCEmitidoNumeradoELido()
         {
-            var cvc = new InspecaoCVC(Captura());
+            var cvc = Preencher(new InspecaoCVC(Captura()));
             cvc.BuscarBIN();
-            cvc.Proprietario = "Proprietário Exemplo";
             cvc.Cidade = Municipio.BuscarMunicipio("RS", "Porto Alegre");
-            cvc.DataNascimento = new DateTime(1980, 1, 1);
-            cvc.NumeroOS = "1";
             cvc.AutenticarInspetor(Usuario.BuscarTodos().First());
             cvc.AutenticarResponsavelTecnico(Usuario.BuscarTodos().First());
 
@@ -41,8 +49,61 @@ namespace Servicos.Tests
 
             Assert.NotEmpty(documento);
             Assert.Equal(documento, InspecaoCVC.ObterCertificado(cvc.NumeroCVC.Value, cvc.DigitoVerificador.Value));
-            var lido = Assert.Single(InspecaoCVC.Buscar(Placa, Chassi, DateTime.Today, DateTime.Today));
-            Assert.Equal(cvc.NumeroCVC, lido.Numero);
+            Assert.Equal(cvc.NumeroCVC, Assert.Single(InspecaoCVC.Buscar(Placa, Chassi, DateTime.Today, DateTime.Today)).Numero);
+        }
+
+        [Fact]
+        public void CPSVEmitidoNumeradoELido()
+        {
+            var cpsv = Preencher(new InspecaoCPSV(Captura()));
+            cpsv.BuscarBIN();
+            cpsv.Cidade = Municipio.BuscarMunicipio("RS", "Porto Alegre");
+            cpsv.AutenticarInspetor(Usuario.BuscarTodos().First());
+            cpsv.AutenticarResponsavelTecnico(Usuario.BuscarTodos().First());
+
+            var documento = cpsv.SalvarDETRAN(false);
+
+            Assert.NotEmpty(documento);
+            Assert.Equal(documento, InspecaoCPSV.ObterCertificado(cpsv.NumeroCPSV.Value, cpsv.DigitoVerificadorCPSV.Value));
+            Assert.Equal(cpsv.NumeroCPSV, Assert.Single(InspecaoCPSV.Buscar(Chassi, Placa, DateTime.Today, DateTime.Today)).Numero);
+        }
+
+        [Fact]
+        public void CSVEmitidoNumeradoELido()
+        {
+            var csv = Preencher(new InspecaoCSV(Captura()));
+            csv.BuscarBIN();
+            csv.AutenticarInspetor(Usuario.BuscarTodos().First());
+            csv.AutenticarResponsavelTecnico(Usuario.BuscarTodos().First());
+            csv.CI.EscopoAcreditacao = EscopoAcreditacao.BuscarTodos().First();
+            csv.CI.Inspetor = csv.CI.ResponsavelTecnico = Usuario.ListarUsuarioPortalInspetor().First();
+
+            csv.SalvarDENATRAN();
+
+            Assert.NotEmpty(InspecaoCSV.ObterBinarioFinal(csv.NumeroCSV.Value, csv.DigitoVerificador.Value, true));
+            var lido = InspecaoCSV.ObterCSV(csv.NumeroCSV.Value, csv.DigitoVerificador.Value);
+            Assert.Equal(SituacaoCSV.Conforme, lido.Situacao);
+            Assert.Equal(Placa, lido.Veiculo.Placa.Valor);
+        }
+
+        [Fact]
+        public void CSVSerproEmitidoNumeradoELido()
+        {
+            var portal = Usuario.ListarUsuarioPortalInspetor().First();
+            var csv = Preencher(new InspecaoCSVSerpro(Captura()));
+            csv.BuscarBIN(Orgao.Instancia.CodigoEmpresa, Programa.Instancia.CodigoUsuarioPortal, Placa, Chassi, "01012345677", new long[0], null, "RS");
+            csv.InspetorCSV = csv.ResponsavelTecnicoCSV = portal;
+            csv.CI.EscopoAcreditacao = EscopoAcreditacao.BuscarTodos().First();
+            csv.CI.Inspetor = csv.CI.ResponsavelTecnico = portal;
+            csv.CI.Testes = csv.CI.TodosItensChecklist = new List<InspecaoTeste>();
+
+            var documento = csv.SalvarDENATRAN();
+
+            Assert.NotEmpty(documento);
+            Assert.NotEmpty(InspecaoCSVSerpro.ObterBinarioFinal(csv.NumeroCSV, true));
+            var lido = new InspecaoCSVSerpro(csv.NumeroCSV);
+            Assert.Equal(Placa, (string)lido.Veiculo.Placa);
+            Assert.Equal(3, lido.Fotos.Count);
         }
 
         [Fact]
