@@ -107,6 +107,56 @@ namespace Servicos.Tests
         }
 
         [Fact]
+        public void CIPPLidoComONumeroDigitado()
+        {
+            var cipp = Preencher(new InspecaoCIPP { Placa = Placa, Chassi = Chassi, Equipamento = "TANQUE-01", NumeroCIPP = 5150 });
+            cipp.RTQ = RTQEquipamentoProdutoPerigoso.BuscarTodos().First();
+            cipp.Inspetor = cipp.ResponsavelTecnico = Usuario.ListarUsuarioPortalInspetor().First();
+
+            cipp.Grava();
+
+            var lido = new InspecaoCIPP(InspecaoCIPP.Obter(cipp.Codigo));
+            Assert.Equal(5150, lido.NumeroCIPP);
+            Assert.Equal(Placa, (string)lido.Placa);
+            Assert.Empty(lido.Fotos);
+        }
+
+        [Fact]
+        public void NumeracaoGLPConfirmadaECanceladaPeloNumeroDaOrdem()
+        {
+            var glp = new InspecaoGLPFracionado { QuantidadeCIV = "10", QuantidadeCIPP = "0", QuantidadeSelo = "10", QuantidadePlaca = "0" };
+            glp.SolicitaNumeracaoGLP();
+            var ordem = InspecaoGLPFracionado.ListarSolicitacoesNumeracaoGLP(DateTime.Today, DateTime.Today, null).Last().NumeroOrdemConfeccao;
+
+            glp.ConfirmarRecebimentoNumeracaoGLP(ordem, "CIV", 101, 110);
+            var confirmada = Assert.Single(InspecaoGLPFracionado.ListarSolicitacoesNumeracaoGLP(null, null, ordem));
+            Assert.Equal(new[] { 101, 110 }, new[] { confirmada.NumeroInicialRecebido, confirmada.NumeroFinalRecebido });
+
+            glp.CancelarNumeracaoGLP(ordem, "Pedido em duplicidade");
+            Assert.Empty(InspecaoGLPFracionado.ListarSolicitacoesNumeracaoGLP(null, null, ordem));
+        }
+
+        [Fact]
+        public void UltimoLaudoDENATRANEncontradoECancelado()
+        {
+            var captura = new InspecaoMovelLaudo { Linha = new LinhaInspecao { Nome = "Linha 1" }, Placa = Placa, Chassi = Chassi };
+            captura.FotoTraseira = captura.FotoDianteira = captura.FotoPanoramica = new Bitmap(640, 480);
+            captura.CapturarSemOCR();
+            var laudo = Preencher(new InspecaoLaudo(captura) { Chassi = Chassi, Renavam = "01012345677", Motor = "CCR000001", Condicoes = new List<CondicaoVistoria>() });
+            laudo.CopiarBIN();
+            laudo.Vistoriador = Usuario.ListarUsuarioPortalInspetor().First();
+            laudo.SalvarUGC(null);
+
+            var cabecalho = Assert.Single(InspecaoLaudo.Buscar(Placa, DateTime.Today, DateTime.Today));
+            Assert.EndsWith("(Aguardando Prazo)", InspecaoLaudo.ObterUltimoLaudo(Placa));
+            Assert.True(cabecalho.PodeDesativar);
+
+            InspecaoLaudo.Desativar(cabecalho.Numero, cabecalho.DigitoVerificador, Programa.Instancia.CodigoUsuarioPortal, MotivoCancelamento.Correcao, "Placa trocada");
+            Assert.EndsWith("(Cancelado)", InspecaoLaudo.ObterUltimoLaudo(Placa));
+            Assert.False(Assert.Single(InspecaoLaudo.Buscar(Placa, DateTime.Today, DateTime.Today)).PodeDesativar);
+        }
+
+        [Fact]
         public void TiposDeFotoSincronizadosSaoLidos()
         {
             Assert.Equal(new[] { "Dianteira", "Panorâmica", "Traseira" }, TipoFotoInspecao.BuscarTodosCSV().Select(t => t.Nome).ToArray());
