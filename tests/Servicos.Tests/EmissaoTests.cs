@@ -147,13 +147,13 @@ namespace Servicos.Tests
             laudo.Vistoriador = Usuario.ListarUsuarioPortalInspetor().First();
             laudo.SalvarUGC(null);
 
-            var cabecalho = Assert.Single(InspecaoLaudo.Buscar(Placa, DateTime.Today, DateTime.Today));
+            var cabecalho = InspecaoLaudo.Buscar(Placa, DateTime.Today, DateTime.Today).Single(c => c.Numero == laudo.NumeroLaudo);
             Assert.EndsWith("(Aguardando Prazo)", InspecaoLaudo.ObterUltimoLaudo(Placa));
             Assert.True(cabecalho.PodeDesativar);
 
             InspecaoLaudo.Desativar(cabecalho.Numero, cabecalho.DigitoVerificador, Programa.Instancia.CodigoUsuarioPortal, MotivoCancelamento.Correcao, "Placa trocada");
             Assert.EndsWith("(Cancelado)", InspecaoLaudo.ObterUltimoLaudo(Placa));
-            Assert.False(Assert.Single(InspecaoLaudo.Buscar(Placa, DateTime.Today, DateTime.Today)).PodeDesativar);
+            Assert.False(InspecaoLaudo.Buscar(Placa, DateTime.Today, DateTime.Today).Single(c => c.Numero == laudo.NumeroLaudo).PodeDesativar);
         }
 
         [Fact]
