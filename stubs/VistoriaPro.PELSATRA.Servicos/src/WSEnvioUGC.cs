@@ -926,7 +926,7 @@ namespace VistoriaPro.PELSATRA.Servicos
             Guardar(i);
             return new LaudoRetornoDENATRAN
             {
-                Status = i.Conforme ? "Aprovado" : "Reprovado",
+                Status = i.Conforme ? "N" : "I",
                 NumeroLaudo = i.NumeroLaudo,
                 DigitoVerificador = i.DigitoVerificador,
                 DataHoraEmissao = DateTime.Now,
@@ -992,7 +992,7 @@ namespace VistoriaPro.PELSATRA.Servicos
                     Chassi = Valor(g.Dado.Chassi),
                     DataHoraVistoria = g.Dado.DataInspecao,
                     DataHoraEmissao = g.Dado.DataEmissao ?? g.DataHora,
-                    Status = g.Cancelado ? "Cancelado" : g.Dado.Conforme ? "Aprovado" : "Reprovado"
+                    Status = g.Cancelado ? "D" : g.Dado.Conforme ? "N" : "I"
                 }).ToList();
         }
 
