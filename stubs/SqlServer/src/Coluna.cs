@@ -165,16 +165,14 @@ namespace SqlServer
                     if (nulo) { e.Byte(0); break; }
                     var dt2 = ParaData(v);
                     var hora = BitConverter.GetBytes((dt2 - dt2.Date).Ticks);
-                    var dias2 = (dt2.Date - DateTime.MinValue).Days;
                     e.Byte(8);
                     e.Bytes(Sub(hora, 5));
-                    e.Byte((byte)dias2); e.Byte((byte)(dias2 >> 8)); e.Byte((byte)(dias2 >> 16));
+                    EscreverDias(e, dt2);
                     break;
                 case TipoColuna.Date:
                     if (nulo) { e.Byte(0); break; }
-                    var d = (ParaData(v).Date - DateTime.MinValue).Days;
                     e.Byte(3);
-                    e.Byte((byte)d); e.Byte((byte)(d >> 8)); e.Byte((byte)(d >> 16));
+                    EscreverDias(e, ParaData(v));
                     break;
                 case TipoColuna.Texto:
                     if (nulo) { e.UShort(0xFFFF); break; }
@@ -200,6 +198,13 @@ namespace SqlServer
         }
 
         private static byte[] Sub(byte[] b, int n) { var r = new byte[n]; Array.Copy(b, r, n); return r; }
+
+        /// <summary>The date part of date and datetime2: the days since 0001-01-01, in 3 bytes.</summary>
+        private static void EscreverDias(EscritorTds e, DateTime data)
+        {
+            var dias = (data.Date - DateTime.MinValue).Days;
+            e.Byte((byte)dias); e.Byte((byte)(dias >> 8)); e.Byte((byte)(dias >> 16));
+        }
 
         private static void EscreverDecimal(EscritorTds e, decimal valor, byte escala)
         {
