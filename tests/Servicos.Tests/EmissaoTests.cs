@@ -17,9 +17,9 @@ namespace Servicos.Tests
         public EmissaoTests(BaseLocal baseLocal) { }
 
         /// <summary>A capture of the seed's vehicle on an inspection line, as the capture screen takes it.</summary>
-        private static InspecaoMovelCSV Captura()
+        private static T Captura<T>() where T : InspecaoMovel, new()
         {
-            var captura = new InspecaoMovelCSV { Linha = new LinhaInspecao { Nome = "Linha 1" }, Placa = Placa, Chassi = Chassi };
+            var captura = new T { Linha = new LinhaInspecao { Nome = "Linha 1" }, Placa = Placa, Chassi = Chassi };
             captura.FotoTraseira = new Bitmap(640, 480);
             captura.FotoDianteira = new Bitmap(640, 480);
             captura.FotoPanoramica = new Bitmap(640, 480);
@@ -39,7 +39,7 @@ namespace Servicos.Tests
         [Fact]
         public void CVCEmitidoNumeradoELido()
         {
-            var cvc = Preencher(new InspecaoCVC(Captura()));
+            var cvc = Preencher(new InspecaoCVC(Captura<InspecaoMovelCSV>()));
             cvc.BuscarBIN();
             cvc.Cidade = Municipio.BuscarMunicipio("RS", "Porto Alegre");
             cvc.AutenticarInspetor(Usuario.BuscarTodos().First());
@@ -55,7 +55,7 @@ namespace Servicos.Tests
         [Fact]
         public void CPSVEmitidoNumeradoELido()
         {
-            var cpsv = Preencher(new InspecaoCPSV(Captura()));
+            var cpsv = Preencher(new InspecaoCPSV(Captura<InspecaoMovelCSV>()));
             cpsv.BuscarBIN();
             cpsv.Cidade = Municipio.BuscarMunicipio("RS", "Porto Alegre");
             cpsv.AutenticarInspetor(Usuario.BuscarTodos().First());
@@ -71,7 +71,7 @@ namespace Servicos.Tests
         [Fact]
         public void CSVEmitidoNumeradoELido()
         {
-            var csv = Preencher(new InspecaoCSV(Captura()));
+            var csv = Preencher(new InspecaoCSV(Captura<InspecaoMovelCSV>()));
             csv.BuscarBIN();
             csv.AutenticarInspetor(Usuario.BuscarTodos().First());
             csv.AutenticarResponsavelTecnico(Usuario.BuscarTodos().First());
@@ -90,7 +90,7 @@ namespace Servicos.Tests
         public void CSVSerproEmitidoNumeradoELido()
         {
             var portal = Usuario.ListarUsuarioPortalInspetor().First();
-            var csv = Preencher(new InspecaoCSVSerpro(Captura()));
+            var csv = Preencher(new InspecaoCSVSerpro(Captura<InspecaoMovelCSV>()));
             csv.BuscarBIN(Orgao.Instancia.CodigoEmpresa, Programa.Instancia.CodigoUsuarioPortal, Placa, Chassi, "01012345677", new long[0], null, "RS");
             csv.InspetorCSV = csv.ResponsavelTecnicoCSV = portal;
             csv.CI.EscopoAcreditacao = EscopoAcreditacao.BuscarTodos().First();
@@ -139,10 +139,7 @@ namespace Servicos.Tests
         [Fact]
         public void UltimoLaudoDENATRANEncontradoECancelado()
         {
-            var captura = new InspecaoMovelLaudo { Linha = new LinhaInspecao { Nome = "Linha 1" }, Placa = Placa, Chassi = Chassi };
-            captura.FotoTraseira = captura.FotoDianteira = captura.FotoPanoramica = new Bitmap(640, 480);
-            captura.CapturarSemOCR();
-            var laudo = Preencher(new InspecaoLaudo(captura) { Chassi = Chassi, Renavam = "01012345677", Motor = "CCR000001", Condicoes = new List<CondicaoVistoria>() });
+            var laudo = Preencher(new InspecaoLaudo(Captura<InspecaoMovelLaudo>()) { Chassi = Chassi, Renavam = "01012345677", Motor = "CCR000001", Condicoes = new List<CondicaoVistoria>() });
             laudo.CopiarBIN();
             laudo.Vistoriador = Usuario.ListarUsuarioPortalInspetor().First();
             laudo.SalvarUGC(null);
