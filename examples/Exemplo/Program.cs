@@ -87,16 +87,18 @@ namespace Exemplo
             Sincroniza(m => m.StartsWith("Tabela Munic") || m.StartsWith("ERRO na atualização da tabela Munic"));
             Orgao.Instancia.Atualizar(1);
             Sincroniza(m => m == "Dados básicos atualizados com sucesso!");
+            NumeroPlaca numeroPlaca;
             try
             {
                 Programa.ValidarLogin(cpf, senha, false);
+                numeroPlaca = (NumeroPlaca)placa;
             }
-            catch (NegocioException e)
+            catch (Exception e) when (e is NegocioException || e is ArgumentException)
             {
                 Console.Error.WriteLine(e.Message);
                 return 1;
             }
-            var r = Recepcao.RecepcionarECV((NumeroPlaca)placa, new UGC.Comum.Negocio.Dominio.NumeroRENAVAM());
+            var r = Recepcao.RecepcionarECV(numeroPlaca, new UGC.Comum.Negocio.Dominio.NumeroRENAVAM());
             var v = r.VeiculoVistoria;
             Console.WriteLine("recepção {0} em {1} por {2}: pode atender {3}, ordem de serviço {4}", r.Placa, r.Chegada, Programa.Instancia.NomeUsuarioPortal, r.DescricaoPodeAtender, r.CodigoOrdemServico);
             if (v != null)

@@ -16,10 +16,12 @@ namespace Servicos.Tests
 
         public EmissaoTests(BaseLocal baseLocal) { }
 
-        /// <summary>A capture of the seed's vehicle on an inspection line, as the capture screen takes it.</summary>
-        private static T Captura<T>() where T : InspecaoMovel, new()
+        /// <summary>A capture of the seed's vehicle on an inspection line, as the capture screen takes it; by plate alone when no chassis is given.</summary>
+        private static T Captura<T>(string chassi = Chassi) where T : InspecaoMovel, new()
         {
-            var captura = new T { Linha = new LinhaInspecao { Nome = "Linha 1" }, Placa = Placa, Chassi = Chassi };
+            var captura = new T { Linha = new LinhaInspecao { Nome = "Linha 1" }, Placa = Placa };
+            if (chassi != null)
+                captura.Chassi = chassi;
             captura.FotoTraseira = new Bitmap(640, 480);
             captura.FotoDianteira = new Bitmap(640, 480);
             captura.FotoPanoramica = new Bitmap(640, 480);
@@ -90,9 +92,10 @@ namespace Servicos.Tests
         public void CSVSerproEmitidoNumeradoELido()
         {
             var portal = Usuario.ListarUsuarioPortalInspetor().First();
-            var csv = Preencher(new InspecaoCSVSerpro(Captura<InspecaoMovelCSV>()));
-            csv.BuscarBIN(Orgao.Instancia.CodigoEmpresa, Programa.Instancia.CodigoUsuarioPortal, Placa, Chassi, "01012345677", new long[0], null, "RS");
-            csv.InspetorCSV = csv.ResponsavelTecnicoCSV = portal;
+            var csv = Preencher(new InspecaoCSVSerpro(Captura<InspecaoMovelCSV>(null)));
+            csv.BuscarBIN(Orgao.Instancia.CodigoEmpresa, Programa.Instancia.CodigoUsuarioPortal, Placa, null, "01012345677", new long[0], null, "RS");
+            csv.InspetorCSV = portal;
+            csv.ResponsavelTecnicoCSV = Usuario.ListarUsuarioPortalRT().First();
             csv.CI.EscopoAcreditacao = EscopoAcreditacao.BuscarTodos().First();
             csv.CI.Inspetor = csv.CI.ResponsavelTecnico = portal;
             csv.CI.Testes = csv.CI.TodosItensChecklist = new List<InspecaoTeste>();
@@ -104,6 +107,10 @@ namespace Servicos.Tests
             var lido = new InspecaoCSVSerpro(csv.NumeroCSV);
             Assert.Equal(Placa, (string)lido.Veiculo.Placa);
             Assert.Equal(3, lido.Fotos.Count);
+            var consultado = InspecaoCSVSerpro.ConsultarCSVPorNumero(csv.NumeroCSV, Chassi);
+            Assert.Equal(new object[] { "Proprietário Exemplo", portal.CPF, csv.ResponsavelTecnicoCSV.CPF, csv.NumeroConsultaBIN, "01012345677" },
+                new object[] { consultado.Proprietario, consultado.InspetorCSV.CPF, consultado.ResponsavelTecnicoCSV.CPF, consultado.NumeroConsultaBIN, consultado.RENAVAM });
+            Assert.Equal(portal.Codigo, InspecaoCSVSerpro.ObterCSVSerproCI(csv.NumeroCSV).Inspetor.Codigo);
         }
 
         [Fact]

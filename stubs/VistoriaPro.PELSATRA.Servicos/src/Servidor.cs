@@ -251,5 +251,20 @@ namespace VistoriaPro.PELSATRA.Servicos
             var u = Semente.Usuarios.FirstOrDefault(x => x.Usuario != null && x.Usuario.Codigo == codigo);
             return u == null ? new UGC.UsuarioPortal { Codigo = codigo } : u.Usuario;
         }
+
+        /// <summary>The portal user of a CPF: none without a CPF, one with only the CPF when the seed has none.</summary>
+        internal static UGC.UsuarioPortal UsuarioPortal(string cpf)
+        {
+            if (string.IsNullOrWhiteSpace(cpf))
+                return null;
+            var u = Semente.Usuarios.FirstOrDefault(x => x.Usuario != null && x.Usuario.CPF == cpf);
+            return u == null ? new UGC.UsuarioPortal { CPF = cpf } : u.Usuario;
+        }
+
+        /// <summary>A shallow copy of a record, so that what is kept is not changed through the original.</summary>
+        internal static T Copia<T>(T dado) where T : class
+        {
+            return dado == null ? null : (T)typeof(object).GetMethod("MemberwiseClone", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dado, null);
+        }
     }
 }

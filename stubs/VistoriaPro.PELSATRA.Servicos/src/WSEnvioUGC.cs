@@ -174,12 +174,12 @@ namespace VistoriaPro.PELSATRA.Servicos
         }
 
         /// <summary>
-        /// A query of the national registry: the seed's vehicle with a new query number,
-        /// kept so the attempts can be listed.
+        /// A query of the national registry: a copy of the seed's vehicle with a new query
+        /// number, kept under that number with its attempts, so a certificate can name it.
         /// </summary>
         private static ConsultaVeiculo Consultar(string placa, string chassi, string renavam)
         {
-            var v = Registro(placa, chassi, renavam);
+            var v = Copia(Registro(placa, chassi, renavam));
             if (v == null)
                 return null;
             v.Codigo = Proximo("ConsultaBIN");
@@ -187,7 +187,7 @@ namespace VistoriaPro.PELSATRA.Servicos
             v.RENAVAMConsulta = string.IsNullOrWhiteSpace(renavam) ? v.RENAVAM : new NumeroRENAVAM { Valor = renavam };
             v.Prossiga = true;
             Guardar(new TentativaConsultaBIN { CodConsultaBIN = v.Codigo, Numero = 1, DataHora = v.DataConsulta, Chassi = v.Chassi, Motor = v.Motor });
-            return v;
+            return Guardar(v);
         }
 
         public static ConsultaVeiculo ObterConsultaBIN(string placa, string renavam) { return Consultar(placa, null, renavam); }
@@ -751,6 +751,9 @@ namespace VistoriaPro.PELSATRA.Servicos
                 VeiculoOriginal = Veiculo(e.VeiculoOriginal),
                 Fotos = e.Fotos ?? new InspecaoFoto[0],
                 CodInspecaoMovel = e.CodInspecaoMovel,
+                Inspetor = UsuarioPortal(e.CPFInspetorCSV),
+                ResponsavelTecnico = UsuarioPortal(e.CPFResponsavelTecnicoCSV),
+                Consulta = ConsultaCertificada(e.NumeroConsultaBIN, e.RENAVAM),
                 DadosEspecificos = e.DadosEspecificos,
                 Opacidade = e.Opacidade,
                 AnaliseGasesCL = e.AnaliseGasesCL,
@@ -770,14 +773,26 @@ namespace VistoriaPro.PELSATRA.Servicos
             return new SaidaInspecaoCSVNovoExpress { Codigo = codigo, NumeroCSV = numero, Conforme = e.Conforme, NumeroPassagem = e.CodInspecaoMovel, PDF = Documento(i) };
         }
 
+        /// <summary>The BIN query a certificate was made on, with the RENAVAM the certificate was sent with, if any.</summary>
+        private static ConsultaVeiculo ConsultaCertificada(int numero, string renavam)
+        {
+            var c = Primeiro<ConsultaVeiculo>(x => x.Codigo == numero);
+            if (c == null || string.IsNullOrWhiteSpace(renavam))
+                return c;
+            c = Copia(c);
+            c.RENAVAMConsulta = new NumeroRENAVAM { Valor = renavam };
+            return c;
+        }
+
         public static InspecaoCSVSerpro ObterCSVNovo(string numero)
         {
             return Primeiro<InspecaoCSVSerpro>(i => i.NumeroCSV == numero);
         }
 
+        /// <summary>The certificate of that number for the vehicle of that chassis, which a capture without one gets from the BIN query.</summary>
         public static InspecaoCSVSerpro ConsultarCSVPorNumero(string numero, string chassi)
         {
-            return Primeiro<InspecaoCSVSerpro>(i => i.NumeroCSV == numero && Igual(Valor(i.NumeroChassi), chassi));
+            return Primeiro<InspecaoCSVSerpro>(i => i.NumeroCSV == numero && Igual(Valor(i.VeiculoAtual?.Chassi), chassi));
         }
 
         public static byte[] ConsultarCSVPdfPorNumero(int codigoEmpresa, string numero, string chassi, bool legado)
