@@ -78,7 +78,9 @@ namespace Calnonex.Util.Common
                     // the second is the neighbourhood, and the third is "city - state".
                     row["Endereco"] = array[0].ToString().Replace("<<COMPLEMENTO>>", "");
                     // For example, "Campinas - SP" gives Cidade "Campinas" and Estado "SP".
-                    string[] dados = ((string)array[2]).Split("-".ToCharArray());
+                    string cidadeEstado = (string)array[2];
+                    int pos = cidadeEstado.LastIndexOf('-');
+                    string[] dados = { cidadeEstado.Substring(0, pos), cidadeEstado.Substring(pos + 1) };
                     row["Bairro"] = array[1].ToString();
                     row["Cidade"] = dados[0].Trim();
                     row["Estado"] = dados[1].Trim();
