@@ -112,7 +112,7 @@ namespace Calnonex.Util.IO
         /// <returns></returns>
         public static byte[] leBinario(string sNomePathArq)
         {
-            FileStream fs = new FileStream(sNomePathArq, FileMode.Open);
+            FileStream fs = new FileStream(sNomePathArq, FileMode.Open, FileAccess.Read);
             BinaryReader r = new BinaryReader(fs);
 
             r.BaseStream.Seek(0, SeekOrigin.Begin);
@@ -137,7 +137,7 @@ namespace Calnonex.Util.IO
 
         public static string leBinarioToString(string sNomePathArq)
         {
-            FileStream fs = new FileStream(sNomePathArq, FileMode.Open);
+            FileStream fs = new FileStream(sNomePathArq, FileMode.Open, FileAccess.Read);
             BinaryReader r = new BinaryReader(fs);
 
             StringBuilder str = new StringBuilder("");
