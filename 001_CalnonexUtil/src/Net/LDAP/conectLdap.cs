@@ -43,6 +43,8 @@ namespace Calnonex.Util.Net.LDAP
         // Runs as the configured account until Undo below.
         Impersonator imp=new Impersonator(strUserName,strLocalPath,strUserPwd);
         imp.Impersonate();
+        try
+        {
 
         string dominioAtiva = "LDAP://" + strDomainpath;
 
@@ -113,9 +115,12 @@ namespace Calnonex.Util.Net.LDAP
  
         }
 
-        imp.Undo();
-
         return dadosAD;
+        }
+        finally
+        {
+            imp.Undo();
+        }
 
     }
 
