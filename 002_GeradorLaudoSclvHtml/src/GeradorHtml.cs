@@ -114,8 +114,8 @@ namespace GeradorLaudoSclvHtml
                 SaveFile(entrada.Vistoria.FotoChassi, environmentPath, imgChassi);
             if (entrada.Vistoria.FotoExtra != null)
                 SaveFile(entrada.Vistoria.FotoExtra, environmentPath, imgOutro);
-            // A null photo is not written, but its placeholder still gets the file name. The page
-            // then shows whatever file of that name is already in the folder, or a broken image.
+            // A null photo is not written, and its placeholder gets an empty name, so the page
+            // shows no file left in the folder by an earlier report.
             if (entrada.Vistoria.FotoMotor!= null)
                 SaveFile(entrada.Vistoria.FotoMotor, environmentPath, imgMotor);
             if (entrada.Vistoria.FotoTraseira != null)
@@ -205,11 +205,11 @@ namespace GeradorLaudoSclvHtml
             #endregion
 
             #region Complementos do Laudo
-            contentLayout = contentLayout.Replace("[FotoTraseira]", imgTraseira);
-            contentLayout = contentLayout.Replace("[FotoChassi]", imgChassi);
-            contentLayout = contentLayout.Replace("[FotoMotor]", imgMotor);
+            contentLayout = contentLayout.Replace("[FotoTraseira]", entrada.Vistoria.FotoTraseira != null ? imgTraseira : String.Empty);
+            contentLayout = contentLayout.Replace("[FotoChassi]", entrada.Vistoria.FotoChassi != null ? imgChassi : String.Empty);
+            contentLayout = contentLayout.Replace("[FotoMotor]", entrada.Vistoria.FotoMotor != null ? imgMotor : String.Empty);
             contentLayout = contentLayout.Replace("[LegendaFotoExtra]", EncodeHtml(entrada.Documento.RotuloFotoExtra));
-            contentLayout = contentLayout.Replace("[FotoExtra]", imgOutro);
+            contentLayout = contentLayout.Replace("[FotoExtra]", entrada.Vistoria.FotoExtra != null ? imgOutro : String.Empty);
             contentLayout = contentLayout.Replace("[LogoEcv]", imgEcv);
             contentLayout = contentLayout.Replace("[EcvRazaoSocial]", EncodeHtml(entrada.ECV.RazaoSocial));
             contentLayout = contentLayout.Replace("[EcvCnpj]", EncodeHtml(entrada.ECV.CNPJ));
