@@ -132,9 +132,9 @@ namespace VistoriaPro.Integracao.AnaliseGases
         }
 
         /// <summary>
-        /// Parses with the current culture but allows only a decimal point, no sign or thousands
-        /// separator, so "-0.5" throws; in a culture using a comma decimal separator, "0.5" is read
-        /// differently from "0,5".
+        /// Parses with the invariant culture and allows only a decimal point, no sign or thousands
+        /// separator, so "-0.5" throws; the decimal separator is always '.', whatever the current
+        /// culture.
         /// </summary>
         private static decimal MedicaoNaproPCMultigas(string cabecalho, string linha, decimal valorAtual)
         {
@@ -143,7 +143,7 @@ namespace VistoriaPro.Integracao.AnaliseGases
             if (linha.IndexOf(cabecalho) >= 0)
             {
                 string valorStr = linha.Split('=')[1].Trim();
-                valor = decimal.Parse(valorStr, NumberStyles.AllowDecimalPoint);
+                valor = decimal.Parse(valorStr, NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture);
             }
 
             return valor;
