@@ -44,12 +44,12 @@ namespace VistoriaPro.Integracao.LinhaMecanizada {
         public DadosLinhaMecanizada Importar(string placa) {
             DadosLinhaMecanizada retorno=new DadosLinhaMecanizada();
             string connstring=string.Format(@"Provider=Microsoft.Jet.OLEDB.4.0;Data Source={0};User Id=Admin;Password=SENHA_PLACEHOLDER",this.caminho);
-            OleDbConnection conn=new OleDbConnection(connstring);
-            OleDbCommand comm=conn.CreateCommand();
+            using(OleDbConnection conn=new OleDbConnection(connstring))
+            using(OleDbCommand comm=conn.CreateCommand()) {
             comm.CommandText="SELECT * FROM RESULTADO WHERE Codigo = ?";
             comm.Parameters.AddWithValue("Codigo",placa);
             conn.Open();
-            OleDbDataReader dr=comm.ExecuteReader();
+            using(OleDbDataReader dr=comm.ExecuteReader()) {
             while(dr.Read()) {
                 retorno.DesalinhamentoEixo1=tryParsedecimalNull(dr["AlinhamentoEixo"].ToString());
                 retorno.ForcaMaximaFrenagemEixoEsq1=tryParseIntNull(dr["ForcaFreioEsquerdoEixo1"].ToString());
@@ -71,6 +71,8 @@ namespace VistoriaPro.Integracao.LinhaMecanizada {
                     retorno.Placa=credKey[1].Trim();
             }
             dr.Close();
+            }
+            }
             return retorno;
         }
 
