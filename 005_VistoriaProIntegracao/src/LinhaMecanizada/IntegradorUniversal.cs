@@ -38,15 +38,14 @@ namespace VistoriaPro.Integracao.LinhaMecanizada {
 
         /// <summary>
         /// The plate argument is not used; the whole file at the configured path is treated as one
-        /// vehicle. A line shorter than 20 characters, or shorter than the column being read,
-        /// throws.
+        /// vehicle. A row line shorter than the column being read throws.
         /// </summary>
         public DadosLinhaMecanizada Importar(string placa) {
             string[] lin=File.ReadAllLines(this.caminho);
             DadosLinhaMecanizada retorno=new DadosLinhaMecanizada();
             retorno.CaminhoArquivo=caminho;
             foreach(string s in lin) {
-                switch(s.Substring(0,20).Trim().ToUpper()) {
+                switch(s.PadRight(20).Substring(0,20).Trim().ToUpper()) {
                     case "FREIO 1":
                         // Columns 68-75 hold the imbalance, and 52-59 and 60-67 hold the left and
                         // right weight-transfer indices. For example, Substring(68,8) reads
