@@ -19,10 +19,10 @@ namespace Integracao.Tests
                 var arquivo = c.Arquivo("resultado.ini", string.Join("\r\n",
                     "[Input]", "RegisterNr=ABC-1234", "Model=FIAT UNO", "Order=555", "Date=01.12.2026", "Time=10:30",
                     "Operator=JOAO", "Mileage=12345", "VehicleCategory=M1",
-                    "[SIDE_SLIP_AXLE1]", "SIDE_SLIP_TRACK=3.750;1,50;mm/m",
+                    "[SIDE_SLIP_AXLE1]", "SIDE_SLIP_TRACK=3.750;1.50;mm/m",
                     "[brake_axle1]", "BRAKE_SERVICE_BRAKE_BRAKEFORCE_MAX_L=x;4237;N", "brake_axle_weight=x;850;kg",
-                    "[SUSPENSION_AXLE1]", "SUSPENSION_ROAD_HOLDING_MAX_L=x;60,4;%", "SUSPENSION_ROAD_HOLDING_MAX_R=x;80,6;%",
-                    "[BRAKE]", "BRAKE_SUMMARY_PARKING_BRAKE_BRAKING_RATIO=x;31,5;%"));
+                    "[SUSPENSION_AXLE1]", "SUSPENSION_ROAD_HOLDING_MAX_L=x;60.4;%", "SUSPENSION_ROAD_HOLDING_MAX_R=x;80.6;%",
+                    "[BRAKE]", "BRAKE_SUMMARY_PARKING_BRAKE_BRAKING_RATIO=x;31.5;%"));
 
                 var dados = FabricaIntegracao.CriaIntegracaoLinhaMecanizada(SistemaIntegracaoLinhaMecanizada.BEISSBARTH, arquivo).Importar("");
 

@@ -36,7 +36,7 @@ namespace VistoriaPro.Integracao.LinhaMecanizada {
 
         private static decimal? tryParsedecimalNull(string s) {
             decimal i;
-            if(decimal.TryParse(s,NumberStyles.Any,new CultureInfo("pt-BR"),out i)) return i;
+            if(decimal.TryParse(s,NumberStyles.Any,CultureInfo.InvariantCulture,out i)) return i;
             return null;
         }
         private static int? tryParseIntNull(string s) {
