@@ -91,9 +91,9 @@ namespace VistoriaPro.Integracao.Opacidade
 
                 opacidade.Resolucao = ResolucaoOpacidade.Conama251_1999;
 
-                opacidade.Medicao1 = (decimal)medidas[0];
-                opacidade.Medicao2 = (decimal)medidas[1];
-                opacidade.Medicao3 = (decimal)medidas[2];
+                opacidade.Medicao1 = medidas[0].GetValueOrDefault();
+                opacidade.Medicao2 = medidas[1].GetValueOrDefault();
+                opacidade.Medicao3 = medidas[2].GetValueOrDefault();
                 opacidade.Medicao4 = (decimal)medidas[3];
                 opacidade.Medicao5 = medidas[4];
                 opacidade.Medicao6 = medidas[5];
