@@ -25,8 +25,8 @@ namespace VistoriaPro.PELSATRA.Negocio
             PopularCaracteristicas(inspecao, dadosEspecificosSelecionados, caracteristicas);
             PopularCaracteristicasDoVeiculo(ref caracteristicasVeiculo, caracteristicas);
             RetirarCaracteristicasEmExcesso(ref caracteristicasVeiculo, caracteristicas);
-            // Runs after trimming so both lists have the same length here; any code mismatch at a
-            // position replaces the whole vehicle list with the rebuilt one.
+            // Runs after trimming so the vehicle list is never longer here; a shorter list or any code
+            // mismatch at a position replaces the whole vehicle list with the rebuilt one.
             ValidarCaracteristicasDivergentes(ref caracteristicasVeiculo, caracteristicas);
 
             return caracteristicasVeiculo;
@@ -34,6 +34,11 @@ namespace VistoriaPro.PELSATRA.Negocio
 
         static void ValidarCaracteristicasDivergentes(ref List<InspecaoVeiculoCaracteristica> caracteristicasVeiculo, List<InspecaoVeiculoCaracteristica> caracteristicas)
         {
+            if (caracteristicasVeiculo.Count != caracteristicas.Count)
+            {
+                caracteristicasVeiculo = caracteristicas;
+                return;
+            }
             for (int i = 0; i < caracteristicasVeiculo.Count; i++)
             {
                 if (caracteristicasVeiculo[i].Codigo != caracteristicas[i].Codigo)
