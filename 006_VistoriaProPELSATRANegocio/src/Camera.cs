@@ -55,7 +55,7 @@ namespace VistoriaPro.PELSATRA.Negocio
 		{
 			get
 			{
-				var porta = Endereco[1];
+				var porta = Endereco.Length > 1 ? Endereco[1] : null;
 				int _porta;
 				if (int.TryParse(porta, out _porta))
 					return _porta;
