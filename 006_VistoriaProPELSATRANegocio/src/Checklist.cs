@@ -74,9 +74,8 @@ namespace VistoriaPro.PELSATRA.Negocio
                 // checklists this query runs N times.
                 var itemTestes = GrupoItemTeste.BuscarTodos();
 
-                // The group key holds ItemNorma and ItemNormaTeste as well as the group columns,
-                // so one group code whose rows differ in those values produces several GrupoTeste
-                // entries with the same Codigo.
+                // The group key holds only the group columns, so the rows of one group code are
+                // gathered into a single GrupoTeste entry.
                 var gruposTestes = itemTestes
                     .Where(t => idsGrupo.Contains(t.CodGrupoTeste))
                     .GroupBy(t => new
@@ -85,9 +84,7 @@ namespace VistoriaPro.PELSATRA.Negocio
                         t.Grupo,
                         t.Ativo,
                         t.CodSISCSVSerproGrupo,
-                        t.NumeroGrupo,
-                        t.ItemNorma,
-                        t.ItemNormaTeste
+                        t.NumeroGrupo
                     })
                     .Select(grupoTeste => new
                     {
@@ -185,9 +182,7 @@ namespace VistoriaPro.PELSATRA.Negocio
                         t.Grupo,
                         t.Ativo,
                         t.CodSISCSVSerproGrupo,
-                        t.NumeroGrupo,
-                        t.ItemNorma,
-                        t.ItemNormaTeste
+                        t.NumeroGrupo
                     })
                     .Select(grupoTeste => new
                     {
