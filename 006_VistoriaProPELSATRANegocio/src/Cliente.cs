@@ -99,9 +99,9 @@ namespace VistoriaPro.PELSATRA.Negocio
             {
                 using (var ctx = new VistoriaProDataContext())
                 {
-                    // Matches on CPF whenever CPF is non-null, even if it is empty. Only a null
-                    // CPF falls back to matching on CNPJ.
-                    Negocio.Persistencia.Cliente cliente = CPF != null ? ctx.Cliente.FirstOrDefault(x => x.CPF == CPF) : ctx.Cliente.FirstOrDefault(x => x.CNPJ == CNPJ);
+                    // Matches on CPF whenever CPF is non-empty. A null or empty CPF falls back
+                    // to matching on CNPJ.
+                    Negocio.Persistencia.Cliente cliente = !string.IsNullOrEmpty(CPF) ? ctx.Cliente.FirstOrDefault(x => x.CPF == CPF) : ctx.Cliente.FirstOrDefault(x => x.CNPJ == CNPJ);
                     if (cliente == null)
                     {
                         cliente = new Negocio.Persistencia.Cliente();
@@ -230,11 +230,12 @@ namespace VistoriaPro.PELSATRA.Negocio
             catch (Exception e)
             {
                 string s = e.Message;
+                throw;
             }
             finally
             {
-                // Runs whether reading succeeded or failed. After an error the list holds the rows
-                // read before it.
+                // Runs whether reading succeeded or failed. After an error the exception is passed
+                // on to the caller.
                 if (conn.State != System.Data.ConnectionState.Closed)
                     conn.Close();
             }
