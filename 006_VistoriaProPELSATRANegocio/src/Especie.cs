@@ -69,9 +69,9 @@ namespace VistoriaPro.PELSATRA.Negocio
         {
             if (_todos == null)
             {
-                // Assigned before the query runs, so a failed load leaves an empty list that is
-                // never reloaded.
-                _todos = new List<Especie>();
+                // Assigned only after the query succeeds, so a failed load is retried on the next
+                // call.
+                List<Especie> todos = new List<Especie>();
 
                 using (VistoriaProDataContext dc = new VistoriaProDataContext())
                 {
@@ -79,10 +79,11 @@ namespace VistoriaPro.PELSATRA.Negocio
                                 orderby e.Nome
                                 select e;
 
-                    _todos.AddRange(from item in query
+                    todos.AddRange(from item in query
                                     select new Especie(item));
 
                 }
+                _todos = todos;
             }
 
             return _todos;
