@@ -33,9 +33,9 @@ namespace VistoriaPro.PELSATRA.Negocio
             set
             {
                 _todos = value;
-                // Setting the checklist list also recomputes Conforme. It becomes false as soon as
-                // any test is Reprovado, and an empty list gives true.
-                Conforme = !Todos.Exists(t => t.Resultado == ResultadoTeste.Reprovado);
+                // Setting the checklist list also recomputes Conforme from Todos. It becomes false as
+                // soon as any test is Reprovado, and an empty or missing list gives true.
+                Conforme = Todos == null || !Todos.Exists(t => t.Resultado == ResultadoTeste.Reprovado);
             }
         }
 
@@ -160,7 +160,7 @@ namespace VistoriaPro.PELSATRA.Negocio
                                     // A checklist test counts as Aprovado only when its code
                                     // appears among the stored test codes. Otherwise it is
                                     // Desconhecido with an empty observation.
-                                    var t = i.TesteCodigos.Where(x => x.CodTeste == teste.Codigo).FirstOrDefault();
+                                    var t = i.TesteCodigos?.Where(x => x.CodTeste == teste.Codigo).FirstOrDefault();
                                     TodosItensChecklist.Add(
                                         new InspecaoTeste()
                                         {
@@ -323,8 +323,8 @@ namespace VistoriaPro.PELSATRA.Negocio
             Reinspecao = i.Reinspecao;
             NumeroReinspecao = i.CI.NumeroReinspecao;
             Renavam = i.RENAVAM;
-            // This is set last because its setter recomputes Conforme from the checklist,
-            // overriding the value copied above.
+            // This is set last because its setter recomputes Conforme from Todos, overriding the
+            // value copied above.
             TodosItensChecklist = i.CI.TodosItensChecklist;
         }
 
