@@ -1263,7 +1263,8 @@ namespace VistoriaPro.PELSATRA.Negocio
             GNV.NumeroSerieRedutor = ordemServico.NumSerieRED;
             GNV.MarcaRedutor = ordemServico.FabRedutor;
             GNV.DataProximaInspecao = ordemServico.ProximaRequal;
-            GNV.Cilindros.Add(cil2);
+            if (!string.IsNullOrEmpty(cil2.NumeroSerie) && !GNV.Cilindros.Any(x => x.NumeroSerie == cil2.NumeroSerie))
+                GNV.Cilindros.Add(cil2);
         }
 
         private void VerificaSinalizacoes(Servicos.UGC.ConsultaVeiculo bin)
@@ -1459,7 +1460,7 @@ namespace VistoriaPro.PELSATRA.Negocio
             InspecaoMovel.AtualizaNumeroInspecaoMovel(InspecaoMovelCSV.Codigo, csGerado.NumeroPassagem);
             // The CSV number only exists after the remote call, so it is written to the local row
             // in a separate update.
-            GravaNumeroCSV();
+            if (!InspecaoMovelCSV.EmEdicao) GravaNumeroCSV();
             if (!InspecaoMovelCSV.EmEdicao) InspecaoMovelCSV.SalvarNaoImpresso(Conforme);
             // The conformity returned by the service decides the CI result, not the local Conforme
             // flag.
