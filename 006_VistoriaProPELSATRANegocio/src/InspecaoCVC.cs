@@ -333,8 +333,8 @@ namespace VistoriaPro.PELSATRA.Negocio
         {
             try
             {
-                // Runs on a worker thread; ErroValidarRNC ends false whenever no NegocioException
-                // is thrown, even after the unidentified-vehicle message was set.
+                // Runs on a worker thread; ErroValidarRNC ends false only when no NegocioException
+                // is thrown and no unidentified-vehicle message was set.
                 MensagemRNC = string.Empty;
                 if (InspecaoMovel.IdentificadoPorPlaca)
                 {
@@ -354,7 +354,7 @@ namespace VistoriaPro.PELSATRA.Negocio
                 {
                     TemRNC = Servicos.WSEnvioUGC.ObterValidacaoCVC(null, InspecaoMovel.Chassi);
                 }
-                ErroValidarRNC = false;
+                ErroValidarRNC = !string.IsNullOrEmpty(MensagemRNC);
             }
             catch (NegocioException nex)
             {
