@@ -388,7 +388,7 @@ namespace VistoriaPro.PELSATRA.Negocio
             // Sends the due date as the last second of that day, e.g. a due date of 10/03 00:00
             // goes out as 10/03 23:59:59, so a document due on a given day stays valid through all
             // of it.
-            i.DataVencimento = DataVencimento.AddDays(1).AddSeconds(-1);
+            i.DataVencimento = DataVencimento.Date.AddDays(1).AddSeconds(-1);
             i.Proprietario = Proprietario;
             i.CPF = CPF;
             i.CNPJ = CNPJ;
