@@ -236,7 +236,7 @@ namespace VistoriaPro.PELSATRA.Negocio
         {
             // Formatting and expiry are recomputed only when the code differs; this method itself
             // never assigns Modalidade.
-            if (_modalidade.Codigo != m.Codigo)
+            if (_modalidade == null || _modalidade.Codigo != m.Codigo)
             {
                 FormatarDocumento(m);
                 CalcularVencimento(m);
@@ -357,6 +357,19 @@ namespace VistoriaPro.PELSATRA.Negocio
                 DocumentosReferencia = DocumentosReferencia,
                 ReferenciaModelo = ReferenciaModelo,
                 RENAVAM = RENAVAM,
+                TituloLaudo = TituloLaudo,
+                TituloAprovado = TituloAprovado,
+                TituloReprovado = TituloReprovado,
+                CorFonteTitulo = CorFonteTitulo,
+                CorFonteTituloSecao = CorFonteTituloSecao,
+                CorFundoTituloSecao = CorFundoTituloSecao,
+                FraseRecebimento = FraseRecebimento,
+                FraseResponsabilidade = FraseResponsabilidade,
+                MostrarDecalqueChassi = MostrarDecalqueChassi,
+                MostrarPrazosValidadeSTTGuarulhos = MostrarPrazosValidadeSTTGuarulhos,
+                DiasValidadeSTTGuarulhos = DiasValidadeSTTGuarulhos,
+                DiasValidadeOrgaosGuarulhos = DiasValidadeOrgaosGuarulhos,
+                ExibirSimboloAcreditacao = ExibirSimboloAcreditacao,
                 VeiculoAtual = Veiculo.ConverteUGC()
             };
 
