@@ -966,7 +966,8 @@ namespace VistoriaPro.PELSATRA.Negocio
             }
 
             movimentoLaudo.TipoOrgao = Orgao.Instancia.Tipo;
-            movimentoLaudo.PlacaOCR = laudoUGC.Placa.Valor;
+            if (laudoUGC.Placa != null)
+                movimentoLaudo.PlacaOCR = laudoUGC.Placa.Valor;
             // The mobile movement is duplicated so editing an issued report works on a copy.
             movimentoLaudo.DuplicarSCLV();
 
