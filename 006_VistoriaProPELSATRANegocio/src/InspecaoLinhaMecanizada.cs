@@ -281,12 +281,9 @@ namespace VistoriaPro.PELSATRA.Negocio
             _inspecaoUGC.IndiceTransferenciaPesoEixo5Esquerdo = IndiceTransferenciaPesoEixo5Esquerdo;
             _inspecaoUGC.IndiceTransferenciaPesoEixo5Direito = IndiceTransferenciaPesoEixo5Direito;
             _inspecaoUGC.Aprovado = Aprovado;
-            // Tara is sent only when its text form contains a comma, and then only the part before
-            // the comma is sent. For example 1250,75 becomes 1250. A value whose text has no
-            // comma, such as 1250 or 1250.75 under a culture that uses a point, is sent as null.
+            // Only the whole part of Tara is sent. For example 1250,75 becomes 1250.
             _inspecaoUGC.Tara = Tara == null ? (int?)null :
-                                String.IsNullOrEmpty(Tara.Value.ToString()) || !Tara.Value.ToString().Contains(",") ?
-                                 (int?)null : int.Parse(Tara.Value.ToString().Split(',')[0].Trim());
+                                 (int)Tara.Value;
 
             return _inspecaoUGC;
         }
