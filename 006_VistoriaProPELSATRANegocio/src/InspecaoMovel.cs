@@ -68,16 +68,15 @@ namespace VistoriaPro.PELSATRA.Negocio
         public TipoOrgao TipoOrgao { get; set; }
 
         /// <summary>
-        /// The getter queries the database on every read and only falls back to the cached field
-        /// when nothing is found there. Reading this inside a loop costs a round trip per read.
+        /// The getter returns the cached field when it is set and otherwise queries the database.
+        /// Reading this inside a loop costs a round trip per read while the field is unset.
         /// </summary>
         public Image FotoTraseira
         {
             get
             {
-                Image img = GetFotoImage(TipoCategoriaFoto.Traseira);
-                if (img != null) return img;
-                return _traseira;
+                if (_traseira != null) return _traseira;
+                return GetFotoImage(TipoCategoriaFoto.Traseira);
             }
             // Keeps the field and the Fotos entry in step. Setting null updates the field but
             // leaves the Fotos entry unchanged, because SetFoto ignores null.
@@ -88,9 +87,8 @@ namespace VistoriaPro.PELSATRA.Negocio
         {
             get
             {
-                Image img = GetFotoImage(TipoCategoriaFoto.Dianteira);
-                if (img != null) return img;
-                return _dianteira;
+                if (_dianteira != null) return _dianteira;
+                return GetFotoImage(TipoCategoriaFoto.Dianteira);
             }
             set { _dianteira = value; SetFoto(value, TipoCategoriaFoto.Dianteira); }
         }
@@ -99,9 +97,8 @@ namespace VistoriaPro.PELSATRA.Negocio
         {
             get
             {
-                Image img = GetFotoImage(TipoCategoriaFoto.Panoramica);
-                if (img != null) return img;
-                return _panoramica;
+                if (_panoramica != null) return _panoramica;
+                return GetFotoImage(TipoCategoriaFoto.Panoramica);
             }
             set { _panoramica = value; SetFoto(value, TipoCategoriaFoto.Panoramica); }
         }
@@ -261,7 +258,7 @@ namespace VistoriaPro.PELSATRA.Negocio
 
         /// <summary>
         /// Every call decodes the photo and compresses it again, so repeated reads through the
-        /// Foto* properties return a new, recompressed Image each time.
+        /// Foto* properties return a new, recompressed Image each time while the field is unset.
         /// </summary>
         public System.Drawing.Image GetFotoImage(TipoCategoriaFoto tipoFoto)
         {
@@ -357,14 +354,13 @@ namespace VistoriaPro.PELSATRA.Negocio
                         .Select(m => m.HashImagem).FirstOrDefault();
                     if (hash == null)
                     {
-                        // These fallbacks match CodMovimento against this.Codigo, not against
-                        // CodigoMovimento.
+                        // These fallbacks match CodMovimento against CodigoMovimento.
                         hash = db.MovimentoImagems
-                            .Where(m => m.CodMovimento == this.Codigo && m.Tipo == ((int)tipoFoto).ToString())
+                            .Where(m => m.CodMovimento == this.CodigoMovimento && m.Tipo == ((int)tipoFoto).ToString())
                             .Select(m => m.MD5).FirstOrDefault();
                         if (String.IsNullOrEmpty(hash))
                         {
-                            Movimento mov = db.Movimentos.FirstOrDefault(m => m.CodMovimento == this.Codigo);
+                            Movimento mov = db.Movimentos.FirstOrDefault(m => m.CodMovimento == this.CodigoMovimento);
                             if (mov != null)
                             {
                                 switch (tipoFoto)
@@ -891,8 +887,8 @@ namespace VistoriaPro.PELSATRA.Negocio
 
         /// <summary>
         /// Inserts a copy with the photos optionally enlarged or reduced; enlarging wins if both
-        /// flags are set. The hashes are recomputed only when the front hash is empty, so a resized
-        /// copy may keep the old hashes.
+        /// flags are set. The hashes are recomputed when the photos are resized or the front hash
+        /// is empty.
         /// </summary>
         public void Duplicar(SituacaoInspecaoMovel situacao, bool aumentarTamanhoFoto, bool diminuirTamanhoFoto)
         {
@@ -909,7 +905,7 @@ namespace VistoriaPro.PELSATRA.Negocio
                 FotoTraseira = Imagem.Redimensionar(FotoTraseira, FotoTraseira.Width, FotoTraseira.Height, 50, 0);
                 FotoPanoramica = Imagem.Redimensionar(FotoPanoramica, FotoPanoramica.Width, FotoPanoramica.Height, 50, 0);
             }
-            if (String.IsNullOrEmpty(FotoDianteiraMD5)) Assina();
+            if (aumentarTamanhoFoto || diminuirTamanhoFoto || String.IsNullOrEmpty(FotoDianteiraMD5)) Assina();
             if (this.NumeroPassagem > 0)
             {
                 if (this.CodigoMovimento.HasValue)
@@ -1000,9 +996,9 @@ namespace VistoriaPro.PELSATRA.Negocio
             string arq = String.Format("{0}_{1}_{2}_{3}_{4}_{5}_{6}", d.Year, d.Month, d.Day, d.Hour, d.Minute, d.Second, d.Millisecond);
             string completo = Path.Combine(path, arq);
 
-            this.FotoDianteira.Save(completo + "_Dianteira.jpg");
-            this.FotoPanoramica.Save(completo + "_Panoramica.jpg");
-            this.FotoTraseira.Save(completo + "_Traseira.jpg");
+            this.FotoDianteira.Save(completo + "_Dianteira.jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
+            this.FotoPanoramica.Save(completo + "_Panoramica.jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
+            this.FotoTraseira.Save(completo + "_Traseira.jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
 
             if (Parametro.Instancia.ExportarImagensFormatoReduzido)
             {
@@ -1051,6 +1047,13 @@ namespace VistoriaPro.PELSATRA.Negocio
                         mov.Conforme = null;
                         mov.BloqueadoPor = this.BloqueadoPor;
                         mov.CodSituacaoMovimento = (int)this.Situacao;
+                    }
+                    Persistencia.InspecaoMovel inspMov = db.InspecaoMovel.FirstOrDefault(m => m.CodInspecaoMovel == this.Codigo);
+                    if (inspMov != null)
+                    {
+                        inspMov.Conforme = null;
+                        inspMov.BloqueadoPor = this.BloqueadoPor;
+                        inspMov.CodSituacaoInspecaoMovel = (int)this.Situacao;
                     }
                 }
                 else
@@ -1131,8 +1134,7 @@ namespace VistoriaPro.PELSATRA.Negocio
         }
 
         /// <summary>
-        /// Writes the plate and chassis to Movimento when linked, otherwise to InspecaoMovel, never
-        /// to both.
+        /// Writes the plate and chassis to Movimento when linked, and always to InspecaoMovel.
         /// </summary>
         private void Corrige()
         {
@@ -1145,6 +1147,13 @@ namespace VistoriaPro.PELSATRA.Negocio
                     {
                         mov.PlacaConfirmada = Placa;
                         mov.NumeroChassi = Chassi;
+                        db.SubmitChanges();
+                    }
+                    Persistencia.InspecaoMovel inspMov = db.InspecaoMovel.FirstOrDefault(m => m.CodInspecaoMovel == Codigo);
+                    if (inspMov != null)
+                    {
+                        inspMov.Placa = Placa;
+                        inspMov.NumeroChassi = Chassi;
                         db.SubmitChanges();
                     }
                 }
