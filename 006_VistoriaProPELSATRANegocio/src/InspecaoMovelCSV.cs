@@ -40,11 +40,11 @@ namespace VistoriaPro.PELSATRA.Negocio
         {
             Codigo = mov.Movimento.Codigo;
             NumeroPassagem = Codigo;
-            if (NumeroPlaca.Validar(mov.Movimento.PlacaOCR.Valor))
+            if (mov.Movimento.PlacaOCR != null && NumeroPlaca.Validar(mov.Movimento.PlacaOCR.Valor))
             this.PlacaOCR = new NumeroPlaca { Valor = mov.Movimento.PlacaOCR.Valor };
-            if (NumeroPlaca.Validar(mov.Movimento.PlacaOCREstatistico.Valor))
+            if (mov.Movimento.PlacaOCREstatistico != null && NumeroPlaca.Validar(mov.Movimento.PlacaOCREstatistico.Valor))
             this.PlacaOCREstatistico = new NumeroPlaca { Valor = mov.Movimento.PlacaOCREstatistico.Valor };
-            if (NumeroPlaca.Validar(mov.Movimento.PlacaOCRCalnonex.Valor))
+            if (mov.Movimento.PlacaOCRCalnonex != null && NumeroPlaca.Validar(mov.Movimento.PlacaOCRCalnonex.Valor))
             this.PlacaOCRCalnonex = new NumeroPlaca { Valor = mov.Movimento.PlacaOCRCalnonex.Valor };
             DataHoraAquisicaoLocal = mov.Movimento.DataHora;
             DataHoraAquisicaoServidor = mov.Movimento.DataHora;
@@ -52,6 +52,7 @@ namespace VistoriaPro.PELSATRA.Negocio
             Chassi = new NumeroChassi { Valor = mov.Movimento.Chassi };
             Situacao = (SituacaoInspecaoMovel)mov.Movimento.Situacao;
             Latitude = mov.Movimento.Latitude;
+            Longitude = mov.Movimento.Longitude;
             GravouVideo = mov.Movimento.GravouVideo;
             this.Maquina = mov.Movimento.Maquina;
             if (mov.Traseira != null) FotoTraseira = Imagem.BytesToImage(mov.Traseira);
@@ -151,7 +152,7 @@ namespace VistoriaPro.PELSATRA.Negocio
                 throw new NegocioException("Movimento não foi capturado por ITL!");
             if (mov.NumeroInspetor.HasValue)
             {
-                Inspetor = Usuario.BuscarPorCodigo(mov.NumeroInspetor);
+                Inspetor = BuscarInspetor(mov.NumeroInspetor.Value);
             }
         }
 
