@@ -70,7 +70,7 @@ namespace VistoriaPro.PELSATRA.Negocio {
                 if (laudo != null) {
                     this.SetFoto(laudo.Chassi.ToArray(), TipoCategoriaFoto.Chassi);
                     this.SetFoto(laudo.CRLV.ToArray(), TipoCategoriaFoto.CRLV);
-                    this.SetFoto(laudo.Etiqueta.ToArray(), TipoCategoriaFoto.Etiqueta);
+                    this.SetFoto(laudo.Motor?.ToArray(), TipoCategoriaFoto.Motor);
                     this.SetFoto(laudo.Extra.ToArray(), TipoCategoriaFoto.Extra);
                     this.SetFoto(laudo.Hodometro.ToArray(), TipoCategoriaFoto.Hodometro);
                     this.SetFoto(laudo.Etiqueta.ToArray(), TipoCategoriaFoto.Etiqueta);
