@@ -108,7 +108,7 @@ namespace VistoriaPro.PELSATRA.Negocio
             t.Resultado = ((Servicos.UGC.ResultadoTeste)(Resultado - 1));
             t.Teste = new Servicos.UGC.Teste
             {
-                Codigo = Teste.Item.Codigo,
+                Codigo = Teste.Codigo,
                 CodigoSISCSVSerpro = Teste.CodigoSISCSVSerpro
             };
             t.Disposicao = Disposicao;
