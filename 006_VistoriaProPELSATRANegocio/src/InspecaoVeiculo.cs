@@ -684,6 +684,7 @@ namespace VistoriaPro.PELSATRA.Negocio
             CMT = bin.CMT;
 
             _capacidadeCarga = bin.CapacidadeCarga;
+            _tara = _pbt - _capacidadeCarga;
             CapacidadePassageiros = bin.CapacidadePassageiros;
             AnoModelo = bin.AnoModelo;
             // Classification and invoice number are cleared because the lookup result does not
