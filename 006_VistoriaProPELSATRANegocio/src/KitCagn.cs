@@ -95,6 +95,7 @@ namespace VistoriaPro.PELSATRA.Negocio
 						}
 					}
                     context.SubmitChanges();
+                    _todos = null;
 				}
 			}
 		}
