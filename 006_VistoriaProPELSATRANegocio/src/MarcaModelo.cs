@@ -160,6 +160,9 @@ namespace VistoriaPro.PELSATRA.Negocio
                         dc.SubmitChanges();
                     }
                 }
+
+                if (_todos != null)
+                    BuscarTodosPersistencia();
             }
         }
         #endregion
