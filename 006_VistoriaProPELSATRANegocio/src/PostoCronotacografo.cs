@@ -71,8 +71,8 @@ namespace VistoriaPro.PELSATRA.Negocio
         //busca postos Cronotacografo
         public static List<PostoCronotacografo> BuscarTodos()
         {
-            // The list is built once and never refreshed here, so stations saved later by Grava
-            // are not seen until the process restarts.
+            // The list is built once and kept until Grava saves new stations, after which the
+            // next call rebuilds it.
             if (_todos == null)
             {
                 List<PostoCronotacografo> todos = new List<PostoCronotacografo>();
@@ -106,15 +106,15 @@ namespace VistoriaPro.PELSATRA.Negocio
             {
                 using (VistoriaProDataContext dc = new VistoriaProDataContext())
                 {   
-                    // Every existing row is deleted and committed before the new ones are added,
-                    // so a failure partway through leaves the table empty or half filled.
+                    // The new stations are built first, so a missing municipality throws before
+                    // anything is deleted; then every existing row is deleted and committed.
+                    List<PostoCronotacografo> novos = postos.Select(p => new PostoCronotacografo(p)).ToList();
                     List<Persistencia.PostoCronotacografo> ant = dc.PostoCronotacografos.ToList();
                     dc.PostoCronotacografos.DeleteAllOnSubmit(ant);
                     dc.SubmitChanges();
 
-                    foreach (VistoriaPro.PELSATRA.Servicos.UGC.PostoCronotacografo p in postos)
+                    foreach (PostoCronotacografo posto in novos)
                     {
-                        PostoCronotacografo posto = new PostoCronotacografo(p);
                         // After the delete this lookup finds no committed row, so each station is
                         // inserted as a new row.
                         Persistencia.PostoCronotacografo x = dc.PostoCronotacografos.FirstOrDefault(pc => pc.CodPostoCronotacografo == posto.Codigo);
@@ -128,6 +128,7 @@ namespace VistoriaPro.PELSATRA.Negocio
                         posto.Persiste(x);
                     }
                     dc.SubmitChanges();
+                    _todos = null;
                 }
             }
         }
