@@ -198,7 +198,7 @@ namespace VistoriaPro.PELSATRA.Negocio
 
 		public static void GravaMaquina() {
             //chama a parada numa nova thread para não atrasar a mágica até que tenha 0.000001 chance de atrasar alguma coisa pelo fato de mostrar a tela de login antes.
-			new Thread(LePropriedadesMaquina).Start();
+			new Thread(() => { try { LePropriedadesMaquina(); } catch (Exception ex) { LogarErro(ex); } }).Start();
 		}
 
 		public static String NomeMaquina {
