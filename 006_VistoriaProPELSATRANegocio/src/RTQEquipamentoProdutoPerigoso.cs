@@ -12,9 +12,8 @@ namespace VistoriaPro.PELSATRA.Negocio
     public class RTQEquipamentoProdutoPerigoso
     {
         /// <summary>
-        /// Cache shared by every caller for the life of the process; it is filled once from the
-        /// local database and Grava does not reset it, so rules saved later are only seen after a
-        /// restart.
+        /// Cache shared by every caller for the life of the process; it is filled from the
+        /// local database and Grava resets it, so rules saved later are seen on the next call.
         /// </summary>
         private static List<RTQEquipamentoProdutoPerigoso> _todos = null;
 
@@ -135,20 +134,21 @@ namespace VistoriaPro.PELSATRA.Negocio
         public static List<RTQEquipamentoProdutoPerigoso> BuscarTodos()
         {
 
-            // A first call that throws leaves an empty list cached, because the list is assigned
-            // before the query runs.
+            // The list is assigned only after the query succeeds, so a call that throws leaves
+            // nothing cached.
             if (_todos == null)
             {
                 //Lista Vazia
-                _todos = new List<RTQEquipamentoProdutoPerigoso>();
+                var todos = new List<RTQEquipamentoProdutoPerigoso>();
 
                 using (Dto.VistoriaProDataContext db = new Dto.VistoriaProDataContext())
                 {
                     //Obter todos ordenados por nome e passar para Objetos de Domínio
-                    _todos.AddRange(from rtq in db.RTQEquipamentoProdutoPerigosos.OrderBy((e) => e.Nome)
+                    todos.AddRange(from rtq in db.RTQEquipamentoProdutoPerigosos.OrderBy((e) => e.Nome)
                                     select new RTQEquipamentoProdutoPerigoso(rtq)
                                     );
                 }
+                _todos = todos;
             }
 
             return _todos;
@@ -207,6 +207,7 @@ namespace VistoriaPro.PELSATRA.Negocio
 
                     }
                 }//Finaliza DataContext
+                _todos = null;
             }
         }
     }
