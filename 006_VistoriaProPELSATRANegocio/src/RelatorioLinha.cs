@@ -546,26 +546,26 @@ namespace VistoriaPro.PELSATRA.Negocio
         /// </summary>
         public bool CalcularResultadoFrenagemServico()
         {
-            // Only weights that parse as whole numbers are added. A text like "812.5" fails
-            // int.TryParse and is left out of the total with no error.
-            var pesoTotal = 0;
-            int peso1;
-            if (int.TryParse(FSPesoEixo1, out peso1))
+            // Weights are parsed as decimals, as the per-axle calculation reads them, so a text
+            // like "812,5" is included in the total.
+            var pesoTotal = 0m;
+            decimal peso1;
+            if (decimal.TryParse(FSPesoEixo1, out peso1))
             {
                 pesoTotal += peso1;
             }
-            int peso2;
-            if (int.TryParse(FSPesoEixo2, out peso2))
+            decimal peso2;
+            if (decimal.TryParse(FSPesoEixo2, out peso2))
             {
                 pesoTotal += peso2;
             }
-            int peso3;
-            if (int.TryParse(FSPesoEixo3, out peso3))
+            decimal peso3;
+            if (decimal.TryParse(FSPesoEixo3, out peso3))
             {
                 pesoTotal += peso3;
             }
-            int peso4;
-            if (int.TryParse(FSPesoEixo4, out peso4))
+            decimal peso4;
+            if (decimal.TryParse(FSPesoEixo4, out peso4))
             {
                 pesoTotal += peso4;
             }
@@ -651,13 +651,13 @@ namespace VistoriaPro.PELSATRA.Negocio
                     // The imbalance is the gap as a percent of the larger side. Example: left 62
                     // and right 50 give (62-50)/62*100 = 19.35, which rounds to 19. That is above
                     // 15, so the axle fails.
-                    var difMaiorValor = Math.Round((maiorValor - menorValor) / maiorValor * 100);
+                    var difMaiorValor = maiorValor != 0 ? Math.Round((maiorValor - menorValor) / maiorValor * 100) : 0;
                     ResultadoSuspensaoEixo resultado = new ResultadoSuspensaoEixo();
                     // This flag needs both sides at 15 or more. It is stored but not used by
                     // CalcularResultadoSuspensao.
                     resultado.ResultadoEficiencia = vlrEsquerda >= 15 && vlrDireita >= 15;
                     resultado.Desequilibrio = difMaiorValor;
-                    resultado.ResultadoDesequilibrio = difMaiorValor <= 15;
+                    resultado.ResultadoDesequilibrio = maiorValor != 0 && difMaiorValor <= 15;
                     return resultado;
                 }
                 else
@@ -686,10 +686,10 @@ namespace VistoriaPro.PELSATRA.Negocio
                     var menorValor = vlrEsquerda < vlrDireita ? vlrEsquerda : vlrDireita;
                     // Example: left 300 and right 260 give 40/300*100 = 13.3, which rounds to 13.
                     // That is within 20, so the axle passes.
-                    var difMaiorValor = Math.Round((maiorValor - menorValor) / maiorValor * 100);
+                    var difMaiorValor = maiorValor != 0 ? Math.Round((maiorValor - menorValor) / maiorValor * 100) : 0;
                     ResultadoFrenagemEixo resultado = new ResultadoFrenagemEixo();
                     resultado.Desequilibrio = difMaiorValor;
-                    resultado.ResultadoDesequilibrio = difMaiorValor <= 20;
+                    resultado.ResultadoDesequilibrio = maiorValor != 0 && difMaiorValor <= 20;
                     // This uses the rounded sides over the unrounded axle weight. Example:
                     // (300+260)/800*100 = 70.
                     resultado.Eficiencia = (maiorValor + menorValor) / vlrPeso * 100;
@@ -745,6 +745,7 @@ namespace VistoriaPro.PELSATRA.Negocio
                 }
                 MapearPersistencia(s);
                 dataContext.SubmitChanges();
+                Codigo = s.CodRelatorioLinha;
             }
         }
 
