@@ -672,7 +672,15 @@ namespace VistoriaPro.PELSATRA.Negocio {
                 // reach the catch below.
                 if (rodarThread) {
                     Thread escopoCSV = new Thread(() => {
-                        Sincronizar(metodo, tabela);
+                        try {
+                            Sincronizar(metodo, tabela);
+                        } catch (Exception ex) {
+                            try {
+                                if (_atualizaStatusAtualizacao != null) _atualizaStatusAtualizacao.Invoke(string.Format("ERRO na atualização da tabela {0}! {1}", tabela, ex.Message));
+                                LogClass.Escreve(ex.ToString());
+                            } catch {
+                            }
+                        }
                     });
 
                     escopoCSV.Start();
