@@ -69,13 +69,14 @@ namespace VistoriaPro.PELSATRA.Negocio
         }
 
         /// <summary>
-        /// Copies the key, name and flags onto a database row that the caller tracks. DataCriacao
-        /// and DataAlteracao are not written here.
+        /// Copies the key, name, dates and flags onto a database row that the caller tracks.
         /// </summary>
         private void Persiste(Negocio.Persistencia.TipoFotoInspecao d)
         {
             d.CodTipoFotoInspecao = Codigo;
             d.Nome = Nome;
+            d.DataCriacao = DataCriacao;
+            d.DataAlteracao = DataAlteracao;
             d.UsaCI = UsaCI;
             d.UsaCIDERMG = UsaCIDERMG;
             d.UsaCIPP = UsaCIPP;
