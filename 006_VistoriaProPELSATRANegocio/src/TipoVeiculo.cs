@@ -101,21 +101,23 @@ namespace VistoriaPro.PELSATRA.Negocio
         }
 
         /// <summary>
-        /// Lazily loads the list ordered by name; the cache is assigned before the query, so a
-        /// failed load leaves it set but empty or partial.
+        /// Lazily loads the list ordered by name; the cache is assigned only after the query
+        /// completes, so a failed load leaves it unset and the next call tries again.
         /// </summary>
         public static List<TipoVeiculo> BuscarTodos()
         {
             if (_todos == null)
             {
-                _todos = new List<Negocio.TipoVeiculo>();
+                var todos = new List<Negocio.TipoVeiculo>();
 
                 using (Persistencia.VistoriaProDataContext context = new Persistencia.VistoriaProDataContext())
                 {
                     var tipos = from t in context.TipoVeiculos orderby t.Nome select t;
 
-                    _todos.AddRange(from item in tipos select new Negocio.TipoVeiculo(item));
+                    todos.AddRange(from item in tipos select new Negocio.TipoVeiculo(item));
                 }
+
+                _todos = todos;
             }
 
             return _todos;
