@@ -49,10 +49,8 @@ namespace VistoriaPro.PELSATRA.Negocio.Util
             byte[] b = Convert.FromBase64String(base64);
             Image imagem;
             // Disposing the stream under Image.FromStream can break later use of the image.
-            using (var stream = new MemoryStream(b))
-            {
-                imagem = Image.FromStream(stream);
-            }
+            var stream = new MemoryStream(b);
+            imagem = Image.FromStream(stream);
             
             return imagem;
         }
