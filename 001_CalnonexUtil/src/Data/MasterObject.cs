@@ -183,7 +183,7 @@ namespace Calnonex.Util.Data
                 FileStream HFile;
                 if (useNew == true)
                 {
-                    HFile = new FileStream(PathFile, aFileMode);
+                    HFile = new FileStream(PathFile, aFileMode, FileAccess.Read);
                     SqlConnection lConn = new SqlConnection(SecureDbConn.GetStringConnect(HFile));
                     lConn.Open();
                     return lConn;
@@ -193,7 +193,7 @@ namespace Calnonex.Util.Data
                     FileStream HFile2;
                     if (objConn == null)
                     {
-                        HFile2 = new FileStream(PathFile, aFileMode);
+                        HFile2 = new FileStream(PathFile, aFileMode, FileAccess.Read);
                         objConn = new SqlConnection(SecureDbConn.GetStringConnect(HFile2));
                         objConn.Open();
                     }

@@ -142,7 +142,7 @@ namespace Calnonex.Util.IO
             try
             {
 
-                 fs = new FileStream( sourceFile, FileMode.Open );
+                 fs = new FileStream( sourceFile, FileMode.Open, FileAccess.Read );
                  decompress = new GZipStream( fs, CompressionMode.Decompress, true );        
 
                  outArray = new byte[4096];
