@@ -131,11 +131,11 @@ namespace GeradorLaudoSiscsvHtml
             laudoContent = laudoContent.Replace("[NumeroLacre]", entrada.Vistoria.NumeroLacre);
             laudoContent = laudoContent.Replace("[VinRegravado]", entrada.Vistoria.VinRegravado);
 
-            laudoContent = laudoContent.Replace("[FotoTraseira]", fotoTraseiraPath);
-            laudoContent = laudoContent.Replace("[FotoChassi]", fotoChassiPath);
-            laudoContent = laudoContent.Replace("[FotoMotor]", fotoMotorPath);
+            laudoContent = laudoContent.Replace("[FotoTraseira]", entrada.Vistoria.FotoTraseira != null ? fotoTraseiraPath : string.Empty);
+            laudoContent = laudoContent.Replace("[FotoChassi]", entrada.Vistoria.FotoChassi != null ? fotoChassiPath : string.Empty);
+            laudoContent = laudoContent.Replace("[FotoMotor]", entrada.Vistoria.FotoMotor != null ? fotoMotorPath : string.Empty);
             laudoContent = laudoContent.Replace("[LegendaFotoExtra]", entrada.Documento.RotuloFotoExtra);
-            laudoContent = laudoContent.Replace("[FotoExtra]", fotoExtraPath);
+            laudoContent = laudoContent.Replace("[FotoExtra]", entrada.Vistoria.FotoExtra != null ? fotoExtraPath : string.Empty);
             laudoContent = laudoContent.Replace("[Logo]", logoPath);
             laudoContent = laudoContent.Replace("[LogoEcv]", imageECVPath);
             laudoContent = laudoContent.Replace("[EcvRazaoSocial]", entrada.ECVCredenciada.RazaoSocial);
