@@ -805,9 +805,8 @@ namespace VistoriaPro.PELSATRA.Negocio
                 {
                     TemRNC = VistoriaPro.PELSATRA.Servicos.WSEnvioUGC.ObterValidacaoCSV(null, (int)Tipo, InspecaoMovelCSV.Chassi, 0);
                 }
-                // This also clears the error flag set for an empty plate just above, so that case
-                // ends with a message but no error.
-                ErroValidarRNC = false;
+                // The error flag stays set only when the vehicle was not identified just above.
+                ErroValidarRNC = !string.IsNullOrEmpty(MensagemRNC);
             }
             catch (NegocioException ex)
             {
