@@ -176,9 +176,9 @@ namespace VistoriaPro.PELSATRA.Negocio
         /// </summary>
         public void EditarTarja()
         {
-            SetFoto(EditarTarjaFoto(FotoTraseira), TipoCategoriaFoto.Traseira);
-            SetFoto(EditarTarjaFoto(FotoDianteira), TipoCategoriaFoto.Dianteira);
-            SetFoto(EditarTarjaFoto(FotoPanoramica), TipoCategoriaFoto.Panoramica);
+            FotoTraseira = EditarTarjaFoto(FotoTraseira);
+            FotoDianteira = EditarTarjaFoto(FotoDianteira);
+            FotoPanoramica = EditarTarjaFoto(FotoPanoramica);
 
             Assina();
         }

@@ -128,9 +128,9 @@ namespace VistoriaPro.PELSATRA.Negocio {
         internal void PersisteDianteira() {
             // Writes only the front photo and its checksum back to the movement row.
             using (var ctx = new VistoriaProDataContext()) {
-                Movimento m = ctx.Movimentos.First(i => i.CodMovimento == this.Codigo);
+                Movimento m = ctx.Movimentos.First(i => i.CodMovimento == this.CodigoMovimento);
                 if (m != null) {
-                    m.Dianteira = Imagem.ImageToBytes(GetFotoImage(TipoCategoriaFoto.Dianteira));
+                    m.Dianteira = Imagem.ImageToBytes(FotoDianteira);
                     m.MD5Dianteira = GetFotoMD5(TipoCategoriaFoto.Dianteira);
                     ctx.SubmitChanges();
                 }
@@ -164,7 +164,7 @@ namespace VistoriaPro.PELSATRA.Negocio {
         public void AnexaDianteira(Image imagem) {
             String imgMd5;
             Byte[] bt;
-            SetFoto(AnexaImagem(imagem, out imgMd5, out bt), TipoCategoriaFoto.Dianteira);
+            FotoDianteira = AnexaImagem(imagem, out imgMd5, out bt);
             SetFotoMD5(imgMd5, TipoCategoriaFoto.Dianteira);
             // A passage number of 0 means the capture images were not sent yet; sending them first
             // yields the number the front photo is recorded under.
