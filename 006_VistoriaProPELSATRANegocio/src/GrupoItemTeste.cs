@@ -10,7 +10,7 @@ namespace VistoriaPro.PELSATRA.Negocio
     /// </summary>
     public class GrupoItemTeste
     {
-        private static List<GrupoItemTeste> _todos;
+        internal static List<GrupoItemTeste> _todos;
 
         public Int32 CodGrupoTeste { get; set; }
 

@@ -61,8 +61,8 @@ namespace VistoriaPro.PELSATRA.Negocio
         #region Buscas
 
         /// <summary>
-        /// Built once from the flat GrupoItemTeste rows and cached; later calls return the same
-        /// list, and Grava does not reset it.
+        /// Built from the flat GrupoItemTeste rows and cached; later calls return the same list
+        /// until Grava resets both.
         /// </summary>
         public static List<GrupoTeste> BuscarTodos()
         {
@@ -192,6 +192,8 @@ namespace VistoriaPro.PELSATRA.Negocio
                     }
                 }
             }
+            _todos = null;
+            GrupoItemTeste._todos = null;
         }
 
         #endregion
