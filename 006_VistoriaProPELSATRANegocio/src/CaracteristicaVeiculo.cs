@@ -86,19 +86,20 @@ namespace VistoriaPro.PELSATRA.Negocio
 
         /// <summary>
         /// Loaded once per process and never refreshed, so features saved later by Grava do not
-        /// appear until a restart. The cache is assigned before it is filled, so if the query
-        /// throws, an empty or partial list stays cached.
+        /// appear until a restart. The cache is assigned only after the query succeeds, so a
+        /// failed load is retried on the next call.
         /// </summary>
         public static List<CaracteristicaVeiculo> BuscarTodos()
         {
             if (_todos == null)
             {
-                _todos = new List<CaracteristicaVeiculo>();
+                var todos = new List<CaracteristicaVeiculo>();
                 using (var d = new VistoriaProDataContext())
                 {
                     var rows = d.CaracteristicaVeiculos.OrderBy(c => c.Nome);
-                    _todos.AddRange(rows.Select(item => new CaracteristicaVeiculo(item)));
+                    todos.AddRange(rows.Select(item => new CaracteristicaVeiculo(item)));
                 }
+                _todos = todos;
             }
             return _todos;
         }

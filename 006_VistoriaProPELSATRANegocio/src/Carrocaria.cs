@@ -74,15 +74,16 @@ namespace VistoriaPro.PELSATRA.Negocio
         {
             if (_todos == null)
             {
-                _todos = new List<Carrocaria>();
+                var todos = new List<Carrocaria>();
 
                 using (var ctx = new VistoriaProDataContext())
                 {
                     // Sorted by name when loaded, so the cached list is ordered by Nome.
-                    _todos.AddRange(from c in ctx.Carrocarias
+                    todos.AddRange(from c in ctx.Carrocarias
                                     orderby c.Nome
                                     select new Carrocaria(c));
                 }
+                _todos = todos;
             }
 
             return _todos;

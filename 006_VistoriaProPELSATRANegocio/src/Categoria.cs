@@ -49,15 +49,16 @@ namespace VistoriaPro.PELSATRA.Negocio
         {
             if (_todos == null)
             {
-                _todos = new List<Categoria>();
+                var todos = new List<Categoria>();
 
                 using (var ctx = new VistoriaProDataContext())
                 {
                     // Sorted by name when loaded, so the cached list is ordered by Nome.
-                    _todos.AddRange(from c in ctx.Categorias
+                    todos.AddRange(from c in ctx.Categorias
                                     orderby c.Nome
                                     select new Categoria(c));
                 }
+                _todos = todos;
             }
 
             return _todos;

@@ -67,15 +67,16 @@ namespace VistoriaPro.PELSATRA.Negocio
         {
             if (_todos == null)
             {
-                _todos = new List<CategoriaVeiculo>();
+                var todos = new List<CategoriaVeiculo>();
 
                 using (var ctx = new VistoriaProDataContext())
                 {
                     // Sorted by name when loaded, so the cached list is ordered by Nome.
-                    _todos.AddRange(from c in ctx.CategoriaVeiculos
+                    todos.AddRange(from c in ctx.CategoriaVeiculos
                                     orderby c.Nome
                                     select new CategoriaVeiculo(c));
                 }
+                _todos = todos;
             }
 
             return _todos;

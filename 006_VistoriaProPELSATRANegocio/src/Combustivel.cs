@@ -69,13 +69,14 @@ namespace VistoriaPro.PELSATRA.Negocio
         {
             if(_todos == null)
             {
-                _todos = new List<Combustivel>();
+                var todos = new List<Combustivel>();
                 
                 using (Persistencia.VistoriaProDataContext dc = new Persistencia.VistoriaProDataContext())
                 {
                     var values = dc.Combustivels.OrderBy(c => c.Nome);
-                    _todos.AddRange(values.Select(item => new Combustivel(item)));
+                    todos.AddRange(values.Select(item => new Combustivel(item)));
                 }
+                _todos = todos;
             }
 
             return _todos;

@@ -68,13 +68,14 @@ namespace VistoriaPro.PELSATRA.Negocio
         {
             if(_todos == null)
             {
-                _todos = new List<Cor>();
+                var todos = new List<Cor>();
 
                 using (Persistencia.VistoriaProDataContext dc = new Persistencia.VistoriaProDataContext())
                 {
                     var values = dc.Cors.OrderBy(c => c.Nome);
-                    _todos.AddRange(values.Select(item => new Cor(item)));
+                    todos.AddRange(values.Select(item => new Cor(item)));
                 }
+                _todos = todos;
             }
 
             return _todos;

@@ -60,14 +60,15 @@ namespace VistoriaPro.PELSATRA.Negocio
         {
             if (_todos == null)
             {
-                _todos = new List<DescontaminadorProdutosPerigosos>();
+                var todos = new List<DescontaminadorProdutosPerigosos>();
 
                 using (var contexto = new Persistencia.VistoriaProDataContext())
                 {
-                    _todos.AddRange(from d in contexto.DescontaminadorProdutosPerigosos
+                    todos.AddRange(from d in contexto.DescontaminadorProdutosPerigosos
                                     orderby d.CodDescontaminadorProdutosPerigosos
                                     select new DescontaminadorProdutosPerigosos(d));
                 }
+                _todos = todos;
             }
 
             return _todos;

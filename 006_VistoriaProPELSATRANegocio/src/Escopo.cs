@@ -96,9 +96,9 @@ namespace VistoriaPro.PELSATRA.Negocio
         {
             if (_todos == null)
             {
-                // The field is assigned before the query runs, so if the query throws, later calls
-                // return an empty or partial list and do not retry.
-                _todos = new List<Escopo>();
+                // The field is assigned only after the query succeeds, so a failed load is retried
+                // on the next call.
+                var todos = new List<Escopo>();
 
                 using (VistoriaProDataContext dc = new VistoriaProDataContext())
                 {
@@ -112,10 +112,11 @@ namespace VistoriaPro.PELSATRA.Negocio
                                 orderby e.Nome
                                 select e;
                     
-                    _todos.AddRange(from item in query
+                    todos.AddRange(from item in query
                                     select new Escopo(item));
                      
                 }
+                _todos = todos;
             }
 
             return _todos;

@@ -53,13 +53,14 @@ namespace VistoriaPro.PELSATRA.Negocio
         {
             if (_todos == null)
             {
-                _todos = new List<GrupoTipoVeiculo>();
+                var todos = new List<GrupoTipoVeiculo>();
                 using (VistoriaProDataContext context = new VistoriaProDataContext())
                 {
-                    _todos.AddRange(context.GrupoTipoVeiculos
+                    todos.AddRange(context.GrupoTipoVeiculos
                         .OrderBy(c => c.Nome)
                         .Select(item => new GrupoTipoVeiculo(item)));
                 }
+                _todos = todos;
             }
             return _todos;
         }

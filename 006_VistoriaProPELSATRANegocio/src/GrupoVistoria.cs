@@ -74,13 +74,14 @@ namespace VistoriaPro.PELSATRA.Negocio
         {
             if (_gtv == null)
             {
-                _gtv = new List<GrupoVistoria>();
+                var gtv = new List<GrupoVistoria>();
                 using (VistoriaProDataContext context = new VistoriaProDataContext())
                 {
-                    _gtv.AddRange(context.GrupoVistorias
+                    gtv.AddRange(context.GrupoVistorias
                         .OrderBy(c => c.CodGrupoVistoria)
                         .Select(item => new GrupoVistoria(item)));
                 }
+                _gtv = gtv;
             }
             return _gtv;
         }

@@ -56,10 +56,11 @@ namespace VistoriaPro.PELSATRA.Negocio
 		
 		public static List<InstaladorGNV> BuscarTodos() {
 			if( _todos == null ) {
-				_todos = new List<InstaladorGNV>();
+				var todos = new List<InstaladorGNV>();
 				using (var context = new VistoriaProDataContext()) {
-					_todos.AddRange( context.InstaladorGNVs.OrderBy(i => i.CodInstaladorGNV).Select(i => new InstaladorGNV(i)) );
+					todos.AddRange( context.InstaladorGNVs.OrderBy(i => i.CodInstaladorGNV).Select(i => new InstaladorGNV(i)) );
 				}
+				_todos = todos;
 			}
 			return _todos;
 		}

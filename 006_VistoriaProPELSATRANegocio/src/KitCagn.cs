@@ -60,15 +60,16 @@ namespace VistoriaPro.PELSATRA.Negocio
 
 		public static List<KitCagn> BuscarTodos() {
 			if (_todos == null) {
-				_todos = new List<KitCagn>();
+				var todos = new List<KitCagn>();
 				using (var context = new VistoriaProDataContext()) {
 					var descs = from k in context.KitCAGNs
 								orderby k.CodKitCAGN
 								select k;
 					foreach (Persistencia.KitCAGN k in descs) {
-						_todos.Add(new KitCagn(k));
+						todos.Add(new KitCagn(k));
 					}
 				}
+				_todos = todos;
 			}
 			return _todos;
 		}

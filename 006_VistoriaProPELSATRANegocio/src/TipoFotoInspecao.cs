@@ -222,12 +222,13 @@ namespace VistoriaPro.PELSATRA.Negocio
         {
             if (_todos == null)
             {
-                _todos = new List<TipoFotoInspecao>();
+                var todos = new List<TipoFotoInspecao>();
 
                 using (var db = new Negocio.Persistencia.VistoriaProDataContext())
-                    _todos.AddRange(from d in
+                    todos.AddRange(from d in
                                         db.TipoFotoInspecaos.OrderBy(d => d.Nome)
                                     select new TipoFotoInspecao(d));
+                _todos = todos;
             }
 
             return _todos;
