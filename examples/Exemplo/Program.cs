@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Globalization;
 using System.IO;
@@ -84,7 +85,9 @@ namespace Exemplo
             // Under Mono the program's CommonProgramFiles is the current folder: the program's own.
             Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
             Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonProgramFiles), "vistoriapro"));
-            Sincroniza(m => m.StartsWith("Tabela Munic") || m.StartsWith("ERRO na atualização da tabela Munic"));
+            // The next pass starts when every table written on a thread of its own has ended.
+            var emThread = new List<string> { "Municípios", "Marca/Modelo", "Grupo de Teste", "Grupo Vistoria", "Escopos CSV", "Apontamentos de Vistora do SCLV" };
+            Sincroniza(m => { lock (emThread) { emThread.RemoveAll(t => m == "Tabela " + t + " atualizada com sucesso." || m.StartsWith("ERRO na atualização da tabela " + t + "!")); return emThread.Count == 0; } });
             Orgao.Instancia.Atualizar(1);
             Sincroniza(m => m == "Dados básicos atualizados com sucesso!");
             NumeroPlaca numeroPlaca;

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using System.Threading;
@@ -28,9 +29,11 @@ namespace Servicos.Tests
 
             // The installer makes the program's settings folder.
             Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonProgramFiles), "vistoriapro"));
-            // The cities are written on a thread of their own; the body can be fetched once they
-            // are in, and the next pass, with the body known, ends with every table written.
-            Sincronizar(m => m.StartsWith("Tabela Munic") || m.StartsWith("ERRO na atualização da tabela Munic"));
+            // The cities, as five other tables, are written on a thread of their own; the body can
+            // be fetched once they are in, and the next pass, started when every thread of this one
+            // has ended, ends with every table written.
+            var emThread = new List<string> { "Municípios", "Marca/Modelo", "Grupo de Teste", "Grupo Vistoria", "Escopos CSV", "Apontamentos de Vistora do SCLV" };
+            Sincronizar(m => { lock (emThread) { emThread.RemoveAll(t => m == "Tabela " + t + " atualizada com sucesso." || m.StartsWith("ERRO na atualização da tabela " + t + "!")); return emThread.Count == 0; } });
             Orgao.Instancia.Atualizar(1);
             Sincronizar(m => m == "Dados básicos atualizados com sucesso!");
             Programa.ValidarLogin("12345678909", "1234", false);
