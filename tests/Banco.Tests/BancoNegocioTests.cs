@@ -52,6 +52,15 @@ namespace Banco.Tests
         }
 
         [Fact]
+        public void ClienteEmpresaComCPFVazioGravadoPeloCNPJ()
+        {
+            new Cliente().GravaCliente(new Cliente { Proprietario = "ALFA TRANSPORTES LTDA", CPF = "", CNPJ = "11222333000181", UF = new UF { Sigla = "RS" } });
+            new Cliente().GravaCliente(new Cliente { Proprietario = "BETA TRANSPORTES LTDA", CPF = "", CNPJ = "11444777000161", UF = new UF { Sigla = "RS" } });
+
+            Assert.Equal(new[] { "11222333000181", "11444777000161" }, Cliente.Buscar("TRANSPORTES", null, null).Select(c => c.CNPJ).OrderBy(c => c).ToArray());
+        }
+
+        [Fact]
         public void TestarBDEAtualizarBancoPassamNoBancoNovo()
         {
             Programa.TestarBD();

@@ -93,5 +93,19 @@ namespace GeradorLaudo.Tests
                 Assert.Null(new GeradorHtml().GeraHtml(e, System.IO.Path.Combine(pasta.Caminho, "nao-existe")));
             }
         }
+
+        [Fact]
+        public void Foto_ausente_nao_mostra_a_do_laudo_anterior_na_pasta()
+        {
+            using (var pasta = new Pasta())
+            {
+                new GeradorHtml().GeraHtml(Entrada(), pasta.Caminho);
+                var e = Entrada();
+                e.Vistoria.FotoMotor = null;
+                var html = System.IO.File.ReadAllText(new GeradorHtml().GeraHtml(e, pasta.Caminho));
+                Assert.DoesNotContain("sclv_img_foto_motor.jpg", html);
+                Assert.Contains("sclv_img_foto_chassi.jpg", html);
+            }
+        }
     }
 }

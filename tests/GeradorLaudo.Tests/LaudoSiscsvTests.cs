@@ -62,5 +62,19 @@ namespace GeradorLaudo.Tests
                 Assert.Matches(@">Lanterna</td>\s*<td[^>]*></td>\s*<td[^>]*></td>\s*<td[^>]*>X</td>", pagina2);
             }
         }
+
+        [Fact]
+        public void Foto_ausente_nao_mostra_a_do_laudo_anterior_na_pasta()
+        {
+            using (var pasta = new Pasta())
+            {
+                new GeradorHtml().GeraHtml(Entrada(), pasta.Caminho);
+                var e = Entrada();
+                e.Vistoria.FotoMotor = null;
+                var html = System.IO.File.ReadAllText(new GeradorHtml().GeraHtml(e, pasta.Caminho));
+                Assert.DoesNotContain("siscsv_img_foto_motor.jpg", html);
+                Assert.Contains("siscsv_img_foto_chassi.jpg", html);
+            }
+        }
     }
 }

@@ -91,7 +91,7 @@ namespace Integracao.Tests
             using (var c = new Cenario(""))
             {
                 var arquivo = c.Arquivo("universal.txt", string.Join("\n",
-                    "RELATORIO".PadRight(80), "DATA".PadRight(80), "ABC1234".PadRight(80),
+                    "RELATORIO".PadRight(80), "", "DATA".PadRight(80), "ABC1234".PadRight(80),
                     Coluna("FREIO 1", 52, "55.5") + "44.4".PadLeft(8) + "12.5".PadLeft(8),
                     Coluna("FREIO T", 36, "61.0").PadRight(80),
                     Coluna("Suspensao 2", 68, "9.0"),

@@ -77,6 +77,20 @@ namespace Integracao.Tests
         }
 
         [Fact]
+        public void TecnomotorIgorSemAsPrimeirasLeiturasLeAsObrigatorias()
+        {
+            using (var c = new Cenario("pt-BR"))
+            {
+                PastaIgor(c, 7, "ABC1234", "-1", "1.1", "1.2", "1.3", "1.4", "1.5", "1.6", "-1", "-1", "-1");
+
+                var o = FabricaIntegracao.CriaIntegracaoOpacidade(SistemaIntegracaoOpacidade.TecnomotorIgor, c.Pasta).Buscar("ABC1234");
+
+                Assert.Equal(0m, o.Medicao1);
+                Assert.Equal(1.6m, o.Maximo);
+            }
+        }
+
+        [Fact]
         public void TecnomotorIgorSemLeiturasObrigatoriasDaNulo()
         {
             using (var c = new Cenario("pt-BR"))

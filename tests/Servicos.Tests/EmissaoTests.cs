@@ -43,6 +43,7 @@ namespace Servicos.Tests
         {
             var cvc = Preencher(new InspecaoCVC(Captura<InspecaoMovelCSV>()));
             cvc.BuscarBIN();
+            Assert.Equal(cvc.VeiculoOriginal.PBT - cvc.VeiculoOriginal.CapacidadeCarga, cvc.VeiculoOriginal.Tara);
             cvc.Cidade = Municipio.BuscarMunicipio("RS", "Porto Alegre");
             cvc.AutenticarInspetor(Usuario.BuscarTodos().First());
             cvc.AutenticarResponsavelTecnico(Usuario.BuscarTodos().First());

@@ -56,9 +56,10 @@ namespace Servicos.Tests
             var relatorio = new RelatorioLinha();
             var lido = relatorio.Importar(SistemaLinha.BEISSBARTH, arquivo);
             relatorio.Gravar();
+            relatorio.Gravar();
 
             Assert.True(File.Exists(lido));
-            var gravado = RelatorioLinha.Listar().First();
+            var gravado = Assert.Single(RelatorioLinha.Listar(), r => r.Placa == "IST4C56");
             Assert.Equal("IST4C56", gravado.Placa);
             Assert.Equal("321", gravado.OrdemServico);
             // Service brake: (300 + 260 + 200 + 180) kgf over 1400 kg; axle 1 unbalanced by 40/300.
