@@ -82,9 +82,9 @@ namespace VistoriaPro.PELSATRA.Negocio
         }
 
         /// <summary>
-        /// Only the first call queries the database, and its flagAtivo filter stays in the cache,
-        /// so later calls return that same list whatever flag they pass. Records saved by Grava are
-        /// not seen until the application restarts.
+        /// Only the call that fills the cache queries the database, and its flagAtivo filter stays
+        /// in the cache, so later calls return that same list whatever flag they pass. Grava resets
+        /// the cache, so the next call reloads it.
         /// </summary>
         public static List<ApontamentoVistoriaSCLV> BuscarTodos(bool? flagAtivo = null)
         {
@@ -132,6 +132,7 @@ namespace VistoriaPro.PELSATRA.Negocio
                         t.Persiste(banco);
                     }
                     d.SubmitChanges();
+                    _todos = null;
                 }
             }
         }

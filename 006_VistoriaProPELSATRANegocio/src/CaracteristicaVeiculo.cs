@@ -85,8 +85,8 @@ namespace VistoriaPro.PELSATRA.Negocio
         }
 
         /// <summary>
-        /// Loaded once per process and never refreshed, so features saved later by Grava do not
-        /// appear until a restart. The cache is assigned only after the query succeeds, so a
+        /// Loaded once and kept until Grava resets it, so the next call reloads and sees the
+        /// features it saved. The cache is assigned only after the query succeeds, so a
         /// failed load is retried on the next call.
         /// </summary>
         public static List<CaracteristicaVeiculo> BuscarTodos()
@@ -128,6 +128,7 @@ namespace VistoriaPro.PELSATRA.Negocio
                         t.Persiste(banco);
                     }
                     d.SubmitChanges();
+                    _todos = null;
                 }
             }
         }

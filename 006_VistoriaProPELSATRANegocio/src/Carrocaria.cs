@@ -14,8 +14,8 @@ namespace VistoriaPro.PELSATRA.Negocio
     public class Carrocaria
     {
         /// <summary>
-        /// Filled on the first BuscarTodos call and kept for the rest of the process. Later calls
-        /// return this same list instance.
+        /// Filled on the first BuscarTodos call and kept until Grava resets it, so the next call
+        /// reloads. Until then, later calls return this same list instance.
         /// </summary>
         private static List<Carrocaria> _todos;
 
@@ -112,6 +112,7 @@ namespace VistoriaPro.PELSATRA.Negocio
                     }
                     // One SubmitChanges for the whole array, so the rows are written together.
                     ctx.SubmitChanges();
+                    _todos = null;
                 }
             }
         }

@@ -10,8 +10,8 @@ namespace VistoriaPro.PELSATRA.Negocio
     public class Categoria
     {
         /// <summary>
-        /// Filled on the first BuscarTodos call and kept for the rest of the process. Later calls
-        /// return this same list instance.
+        /// Filled on the first BuscarTodos call and kept until Grava resets it, so the next call
+        /// reloads. Until then, later calls return this same list instance.
         /// </summary>
         private static List<Categoria> _todos;
 
@@ -88,6 +88,7 @@ namespace VistoriaPro.PELSATRA.Negocio
                     }
                     // All categories in the array are written by one SubmitChanges.
                     ctx.SubmitChanges();
+                    _todos = null;
                 }
             }
         }

@@ -10,8 +10,8 @@ namespace VistoriaPro.PELSATRA.Negocio
     public class CategoriaVeiculo
     {
         /// <summary>
-        /// Filled on the first BuscarTodos call and kept for the rest of the process. Later calls
-        /// return this same list instance.
+        /// Filled on the first BuscarTodos call and kept until Grava resets it, so the next call
+        /// reloads. Until then, later calls return this same list instance.
         /// </summary>
         private static List<CategoriaVeiculo> _todos;
 
@@ -105,6 +105,7 @@ namespace VistoriaPro.PELSATRA.Negocio
                     }
                     // One SubmitChanges for the whole array, so the rows are written together.
                     ctx.SubmitChanges();
+                    _todos = null;
                 }
             }
         }

@@ -13,8 +13,8 @@ namespace VistoriaPro.PELSATRA.Negocio
     public class CodigoTemporal
     {
         /// <summary>
-        /// Filled once by BuscarTodosInterno and not refreshed by Grava, so codes saved later stay
-        /// invisible until the process restarts.
+        /// Filled once by BuscarTodosInterno; Grava resets it after saving, so the next call
+        /// reloads it with the new codes.
         /// </summary>
         private static List<CodigoTemporal> _todos;
 
@@ -101,6 +101,7 @@ namespace VistoriaPro.PELSATRA.Negocio
                     // One submit for the whole batch, unlike the checklist save, so the codes are
                     // written together at the end.
                     ctx.SubmitChanges();
+                    _todos = null;
                 }
             }
         }

@@ -62,8 +62,8 @@ namespace VistoriaPro.PELSATRA.Negocio
         }
 
         /// <summary>
-        /// Loads the table once per process, sorted by name in the database query, and returns the
-        /// same shared list on every later call. Grava does not reset this cache.
+        /// Loads the table on first use, sorted by name in the database query, and returns the
+        /// same shared list on every later call until Grava resets it; the next call then reloads.
         /// </summary>
         public static List<Combustivel> BuscarTodos()
         {
@@ -109,6 +109,7 @@ namespace VistoriaPro.PELSATRA.Negocio
                     // All rows are sent in a single SubmitChanges call, which LINQ to SQL runs in
                     // one transaction, so a failure saves none of them.
                     dc.SubmitChanges();
+                    _todos = null;
                 }
             }
         }

@@ -61,8 +61,8 @@ namespace VistoriaPro.PELSATRA.Negocio
         }
 
         /// <summary>
-        /// Loads once per process, sorted by name, and returns the same shared list each time.
-        /// Grava does not reset it.
+        /// Loads on first use, sorted by name, and returns the same shared list each time until
+        /// Grava resets it; the next call then reloads.
         /// </summary>
         public static List<Cor> BuscarTodos()
         {
@@ -107,6 +107,7 @@ namespace VistoriaPro.PELSATRA.Negocio
 
                     // One SubmitChanges for the whole batch, so it is saved all or nothing.
                     dc.SubmitChanges();
+                    _todos = null;
                 }
             }
         }

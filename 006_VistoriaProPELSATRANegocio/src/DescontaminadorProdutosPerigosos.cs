@@ -53,8 +53,8 @@ namespace VistoriaPro.PELSATRA.Negocio
         }
 
         /// <summary>
-        /// Cache is filled on first call and never reloaded here; Grava does not refresh it, so
-        /// saved changes show only after it is reset elsewhere.
+        /// Cache is filled on first call and not reloaded here; Grava resets it after saving, so
+        /// the next call reloads it with the saved changes.
         /// </summary>
         public static List<DescontaminadorProdutosPerigosos> BuscarTodos()
         {
@@ -100,6 +100,7 @@ namespace VistoriaPro.PELSATRA.Negocio
                     }
 
                     contexto.SubmitChanges();
+                    _todos = null;
                 }
             }
         }

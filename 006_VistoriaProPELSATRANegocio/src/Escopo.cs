@@ -159,6 +159,7 @@ namespace VistoriaPro.PELSATRA.Negocio
                         }
                     }
                     dc.SubmitChanges();
+                    _todos = null;
                 }
             }
         }

@@ -9,8 +9,8 @@ namespace VistoriaPro.PELSATRA.Negocio
         #region Propriedades
 
         /// <summary>
-        /// Filled once on first use and shared by all callers; only AtualizaEscoposAtivos reloads
-        /// it, and Grava does not refresh it.
+        /// Filled once on first use and shared by all callers; AtualizaEscoposAtivos reloads it,
+        /// and Grava resets it so the next call reloads.
         /// </summary>
         private static List<EscopoAcreditacao> _todos;
 
@@ -220,6 +220,7 @@ namespace VistoriaPro.PELSATRA.Negocio
                     c.SubmitChanges();
                 }
             }
+            _todos = null;
         }
 
 

@@ -18,8 +18,8 @@ namespace VistoriaPro.PELSATRA.Negocio
     public class EscopoCSV
     {
         /// <summary>
-        /// Filled on the first BuscarTodos and kept for the life of the process with no lock; Grava
-        /// does not clear it, so new scopes show only after a restart.
+        /// Filled on the first BuscarTodos with no lock; Grava resets it, so the next call reloads
+        /// and shows new scopes.
         /// </summary>
         private static List<EscopoCSV> _todos;
 
@@ -257,6 +257,7 @@ namespace VistoriaPro.PELSATRA.Negocio
 
                     }                    
                 }
+                _todos = null;
             }
         }
 

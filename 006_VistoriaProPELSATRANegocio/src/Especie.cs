@@ -59,8 +59,8 @@ namespace VistoriaPro.PELSATRA.Negocio
         //obtem especie por código
         public static Especie Obter(int codEspecie)
         {
-            // Throws when the code is not in the cache, including species saved after the cache
-            // was filled.
+            // Throws when the code is not in the cache; Grava resets the cache, so species it saves
+            // are found once the next call reloads it.
             return BuscarTodos().First(x => x.Codigo == codEspecie);
         }
 
@@ -110,6 +110,7 @@ namespace VistoriaPro.PELSATRA.Negocio
                         esp.Persiste(e);
                     }
                     dc.SubmitChanges();
+                    _todos = null;
                 }
             }
         }

@@ -93,9 +93,8 @@ namespace VistoriaPro.PELSATRA.Negocio
 
         public static System.Collections.Generic.List<TipoEquipamentoProdutoPerigoso> BuscarTodos()
         {
-            // The catalogue is loaded from the database once per process and then served from
-            // memory; rows saved later by Grava are not seen here until the process restarts,
-            // because _todos is never cleared.
+            // The catalogue is loaded from the database once and then served from memory; Grava
+            // resets _todos after saving, so the next call reloads and sees the new rows.
             if (_todos == null)
             {
                 var lista = new System.Collections.Generic.List<TipoEquipamentoProdutoPerigoso>();
@@ -137,6 +136,7 @@ namespace VistoriaPro.PELSATRA.Negocio
                     // All inserts and updates are submitted together at the end, so nothing is
                     // written unless the loop finishes.
                     c.SubmitChanges();
+                    _todos = null;
                 }
             }
         }

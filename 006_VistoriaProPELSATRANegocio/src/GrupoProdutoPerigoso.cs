@@ -11,8 +11,8 @@ namespace VistoriaPro.PELSATRA.Negocio
 		public int ValidadeTanqueMais20Anos { get; set; }
 
         /// <summary>
-        /// Filled once by BuscarTodos and never cleared, so rows written later by Grava are not
-        /// seen until the process restarts.
+        /// Filled once by BuscarTodos; Grava resets it after writing, so the next call reloads it
+        /// and sees the new rows.
         /// </summary>
         static List<GrupoProdutoPerigoso> _todos = null;
 
@@ -101,6 +101,7 @@ namespace VistoriaPro.PELSATRA.Negocio
                         grupoPP.Persiste(grupoPPPersistencia);
                     }
                     dc.SubmitChanges();
+                    _todos = null;
                 }
             }
         }

@@ -7,8 +7,8 @@ namespace VistoriaPro.PELSATRA.Negocio
     public class GrupoTipoVeiculo
     {
         /// <summary>
-        /// Cache filled on the first BuscarTodos call and never cleared here, so rows written later
-        /// by Grava stay invisible until the process restarts.
+        /// Cache filled on the first BuscarTodos call; Grava resets it after writing, so the next
+        /// call reloads and sees the new rows.
         /// </summary>
         private static List<GrupoTipoVeiculo> _todos;
 
@@ -90,6 +90,7 @@ namespace VistoriaPro.PELSATRA.Negocio
                         grupoTipo.Persiste(existeGTV);
                     }
                     context.SubmitChanges();
+                    _todos = null;
                 }
             }
         }

@@ -106,7 +106,7 @@ namespace VistoriaPro.PELSATRA.Negocio
         /// <summary>
         /// Syncs groups, items, conditions and item-to-vehicle-type links in one SubmitChanges, so
         /// a failure anywhere saves nothing. Nothing is deleted: rows and links missing from the
-        /// service stay, and the caches are not refreshed.
+        /// service stay, and the cache is reset so the next BuscarTodos call reloads it.
         /// </summary>
         public static void Grava(Servicos.UGC.GrupoVistoria[] grupos)
         {
@@ -188,6 +188,7 @@ namespace VistoriaPro.PELSATRA.Negocio
                     // FirstOrDefault queries only see committed rows, so duplicates within one
                     // call are not detected before this point.
                     context.SubmitChanges();
+                    _gtv = null;
                 }
             }
         }

@@ -81,6 +81,7 @@ namespace VistoriaPro.PELSATRA.Negocio
 				            instalador.Persiste(bd);
 				        }
 				    context.SubmitChanges();
+				    _todos = null;
 				}
 			}
 		}

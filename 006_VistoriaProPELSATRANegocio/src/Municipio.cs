@@ -69,8 +69,8 @@ namespace VistoriaPro.PELSATRA.Negocio
         }
 
         /// <summary>
-        /// Loaded once. Grava writes to the database but does not reset this cache, so newly synced
-        /// cities appear only after a restart.
+        /// Loaded once. Grava writes to the database and resets this cache, so the next call reloads
+        /// it with the newly synced cities.
         /// </summary>
         public static List<Municipio> BuscarTodos()
         {
@@ -127,6 +127,7 @@ namespace VistoriaPro.PELSATRA.Negocio
 
                     }
                     dc.SubmitChanges();
+                    _municipios = null;
                 }
             }
         }

@@ -8,7 +8,7 @@ namespace VistoriaPro.PELSATRA.Negocio
     public class Servico
     {
         /// <summary>
-        /// Holds only active services, cached for the whole process and not reset by Grava.
+        /// Holds only active services; Grava resets it, so the next call reloads.
         /// </summary>
         private static List<Servico> _todos = null;
 
@@ -115,6 +115,7 @@ namespace VistoriaPro.PELSATRA.Negocio
 
                     //Envia tudo ao banco de dados.
                     db.SubmitChanges();
+                    _todos = null;
                 }
             }
         }

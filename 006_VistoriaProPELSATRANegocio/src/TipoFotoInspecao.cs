@@ -215,8 +215,8 @@ namespace VistoriaPro.PELSATRA.Negocio
         /// <summary>
         /// The first call loads every type, sorted by name, into a static list. Later calls return
         /// that same list instance without reading the database again, so table changes made after
-        /// the first call, including those made by Grava, do not show up here. Callers that modify
-        /// the returned list also change what later callers receive.
+        /// the first call do not show up here, except that Grava resets the list so the next call
+        /// reloads it. Callers that modify the returned list also change what later callers receive.
         /// </summary>
         public static List<TipoFotoInspecao> BuscarTodos()
         {
@@ -265,6 +265,7 @@ namespace VistoriaPro.PELSATRA.Negocio
                     }
 
                     db.SubmitChanges();
+                    _todos = null;
                 }
         }
     }

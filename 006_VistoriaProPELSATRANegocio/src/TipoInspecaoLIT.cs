@@ -29,7 +29,7 @@ namespace VistoriaPro.PELSATRA.Negocio
 
         /// <summary>
         /// Inserts or updates each received type; unlike remarks, types missing from the array are
-        /// kept, and the cache is not reloaded.
+        /// kept, and the cache is reset so the next call reloads it.
         /// </summary>
         internal static void Grava(VistoriaPro.PELSATRA.Servicos.UGC.TipoInspecaoLIT[] tipos)
         {
@@ -56,6 +56,7 @@ namespace VistoriaPro.PELSATRA.Negocio
 
                     // All upserts are committed in a single submit.
                     context.SubmitChanges();
+                    _todos = null;
                 }
             }
         }
@@ -85,7 +86,7 @@ namespace VistoriaPro.PELSATRA.Negocio
         }
 
         /// <summary>
-        /// Filled once on first use; stays stale after Grava until the process restarts.
+        /// Filled once on first use; Grava resets it, so the next call reloads.
         /// </summary>
         private static List<TipoInspecaoLIT> _todos = null;
 

@@ -124,8 +124,8 @@ namespace VistoriaPro.PELSATRA.Negocio
         }
 
         /// <summary>
-        /// Upsert only: nothing is deleted, and the cache is not refreshed, so new types stay
-        /// invisible to BuscarTodos once it has loaded.
+        /// Upsert only: nothing is deleted, and the cache is reset afterwards, so the next
+        /// BuscarTodos call reloads it and sees new types.
         /// </summary>
         public static void Grava(VistoriaPro.PELSATRA.Servicos.UGC.TipoVeiculo[] tipos)
         {
@@ -151,6 +151,7 @@ namespace VistoriaPro.PELSATRA.Negocio
                     }
 
                     context.SubmitChanges();
+                    _todos = null;
                 }
             }
         }

@@ -60,7 +60,7 @@ namespace VistoriaPro.PELSATRA.Negocio
 
         /// <summary>
         /// Loads from the database only on the first call; later calls return the same cached list,
-        /// sorted by abbreviation. Grava does not touch this cache.
+        /// sorted by abbreviation. Grava resets this cache, so the next call reloads it.
         /// </summary>
         public static List<UF> BuscarTodos()
         {
@@ -103,6 +103,7 @@ namespace VistoriaPro.PELSATRA.Negocio
 
                     // Submitting once after the loop writes all inserts and updates together.
                     repo.SubmitChanges();
+                    _todos = null;
                 }
             }
         }
