@@ -85,20 +85,21 @@ namespace VistoriaPro.PELSATRA.Negocio
         }
 
         /// <summary>
-        /// Loaded once per process and never refreshed, so features saved later by Grava do not
-        /// appear until a restart. The cache is assigned before it is filled, so if the query
-        /// throws, an empty or partial list stays cached.
+        /// Loaded once and kept until Grava resets it, so the next call reloads and sees the
+        /// features it saved. The cache is assigned only after the query succeeds, so a
+        /// failed load is retried on the next call.
         /// </summary>
         public static List<CaracteristicaVeiculo> BuscarTodos()
         {
             if (_todos == null)
             {
-                _todos = new List<CaracteristicaVeiculo>();
+                var todos = new List<CaracteristicaVeiculo>();
                 using (var d = new VistoriaProDataContext())
                 {
                     var rows = d.CaracteristicaVeiculos.OrderBy(c => c.Nome);
-                    _todos.AddRange(rows.Select(item => new CaracteristicaVeiculo(item)));
+                    todos.AddRange(rows.Select(item => new CaracteristicaVeiculo(item)));
                 }
+                _todos = todos;
             }
             return _todos;
         }
@@ -127,6 +128,7 @@ namespace VistoriaPro.PELSATRA.Negocio
                         t.Persiste(banco);
                     }
                     d.SubmitChanges();
+                    _todos = null;
                 }
             }
         }

@@ -14,8 +14,8 @@ namespace VistoriaPro.PELSATRA.Negocio
     public class Carrocaria
     {
         /// <summary>
-        /// Filled on the first BuscarTodos call and kept for the rest of the process. Later calls
-        /// return this same list instance.
+        /// Filled on the first BuscarTodos call and kept until Grava resets it, so the next call
+        /// reloads. Until then, later calls return this same list instance.
         /// </summary>
         private static List<Carrocaria> _todos;
 
@@ -74,15 +74,16 @@ namespace VistoriaPro.PELSATRA.Negocio
         {
             if (_todos == null)
             {
-                _todos = new List<Carrocaria>();
+                var todos = new List<Carrocaria>();
 
                 using (var ctx = new VistoriaProDataContext())
                 {
                     // Sorted by name when loaded, so the cached list is ordered by Nome.
-                    _todos.AddRange(from c in ctx.Carrocarias
+                    todos.AddRange(from c in ctx.Carrocarias
                                     orderby c.Nome
                                     select new Carrocaria(c));
                 }
+                _todos = todos;
             }
 
             return _todos;
@@ -111,6 +112,7 @@ namespace VistoriaPro.PELSATRA.Negocio
                     }
                     // One SubmitChanges for the whole array, so the rows are written together.
                     ctx.SubmitChanges();
+                    _todos = null;
                 }
             }
         }

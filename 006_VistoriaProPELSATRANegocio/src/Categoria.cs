@@ -10,8 +10,8 @@ namespace VistoriaPro.PELSATRA.Negocio
     public class Categoria
     {
         /// <summary>
-        /// Filled on the first BuscarTodos call and kept for the rest of the process. Later calls
-        /// return this same list instance.
+        /// Filled on the first BuscarTodos call and kept until Grava resets it, so the next call
+        /// reloads. Until then, later calls return this same list instance.
         /// </summary>
         private static List<Categoria> _todos;
 
@@ -49,15 +49,16 @@ namespace VistoriaPro.PELSATRA.Negocio
         {
             if (_todos == null)
             {
-                _todos = new List<Categoria>();
+                var todos = new List<Categoria>();
 
                 using (var ctx = new VistoriaProDataContext())
                 {
                     // Sorted by name when loaded, so the cached list is ordered by Nome.
-                    _todos.AddRange(from c in ctx.Categorias
+                    todos.AddRange(from c in ctx.Categorias
                                     orderby c.Nome
                                     select new Categoria(c));
                 }
+                _todos = todos;
             }
 
             return _todos;
@@ -87,6 +88,7 @@ namespace VistoriaPro.PELSATRA.Negocio
                     }
                     // All categories in the array are written by one SubmitChanges.
                     ctx.SubmitChanges();
+                    _todos = null;
                 }
             }
         }

@@ -62,20 +62,21 @@ namespace VistoriaPro.PELSATRA.Negocio
         }
 
         /// <summary>
-        /// Loads the table once per process, sorted by name in the database query, and returns the
-        /// same shared list on every later call. Grava does not reset this cache.
+        /// Loads the table on first use, sorted by name in the database query, and returns the
+        /// same shared list on every later call until Grava resets it; the next call then reloads.
         /// </summary>
         public static List<Combustivel> BuscarTodos()
         {
             if(_todos == null)
             {
-                _todos = new List<Combustivel>();
+                var todos = new List<Combustivel>();
                 
                 using (Persistencia.VistoriaProDataContext dc = new Persistencia.VistoriaProDataContext())
                 {
                     var values = dc.Combustivels.OrderBy(c => c.Nome);
-                    _todos.AddRange(values.Select(item => new Combustivel(item)));
+                    todos.AddRange(values.Select(item => new Combustivel(item)));
                 }
+                _todos = todos;
             }
 
             return _todos;
@@ -108,6 +109,7 @@ namespace VistoriaPro.PELSATRA.Negocio
                     // All rows are sent in a single SubmitChanges call, which LINQ to SQL runs in
                     // one transaction, so a failure saves none of them.
                     dc.SubmitChanges();
+                    _todos = null;
                 }
             }
         }

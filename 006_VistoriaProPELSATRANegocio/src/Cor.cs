@@ -61,20 +61,21 @@ namespace VistoriaPro.PELSATRA.Negocio
         }
 
         /// <summary>
-        /// Loads once per process, sorted by name, and returns the same shared list each time.
-        /// Grava does not reset it.
+        /// Loads on first use, sorted by name, and returns the same shared list each time until
+        /// Grava resets it; the next call then reloads.
         /// </summary>
         public static List<Cor> BuscarTodos()
         {
             if(_todos == null)
             {
-                _todos = new List<Cor>();
+                var todos = new List<Cor>();
 
                 using (Persistencia.VistoriaProDataContext dc = new Persistencia.VistoriaProDataContext())
                 {
                     var values = dc.Cors.OrderBy(c => c.Nome);
-                    _todos.AddRange(values.Select(item => new Cor(item)));
+                    todos.AddRange(values.Select(item => new Cor(item)));
                 }
+                _todos = todos;
             }
 
             return _todos;
@@ -106,6 +107,7 @@ namespace VistoriaPro.PELSATRA.Negocio
 
                     // One SubmitChanges for the whole batch, so it is saved all or nothing.
                     dc.SubmitChanges();
+                    _todos = null;
                 }
             }
         }

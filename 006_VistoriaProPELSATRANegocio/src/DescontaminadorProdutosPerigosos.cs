@@ -53,21 +53,22 @@ namespace VistoriaPro.PELSATRA.Negocio
         }
 
         /// <summary>
-        /// Cache is filled on first call and never reloaded here; Grava does not refresh it, so
-        /// saved changes show only after it is reset elsewhere.
+        /// Cache is filled on first call and not reloaded here; Grava resets it after saving, so
+        /// the next call reloads it with the saved changes.
         /// </summary>
         public static List<DescontaminadorProdutosPerigosos> BuscarTodos()
         {
             if (_todos == null)
             {
-                _todos = new List<DescontaminadorProdutosPerigosos>();
+                var todos = new List<DescontaminadorProdutosPerigosos>();
 
                 using (var contexto = new Persistencia.VistoriaProDataContext())
                 {
-                    _todos.AddRange(from d in contexto.DescontaminadorProdutosPerigosos
+                    todos.AddRange(from d in contexto.DescontaminadorProdutosPerigosos
                                     orderby d.CodDescontaminadorProdutosPerigosos
                                     select new DescontaminadorProdutosPerigosos(d));
                 }
+                _todos = todos;
             }
 
             return _todos;
@@ -99,6 +100,7 @@ namespace VistoriaPro.PELSATRA.Negocio
                     }
 
                     contexto.SubmitChanges();
+                    _todos = null;
                 }
             }
         }

@@ -59,8 +59,8 @@ namespace VistoriaPro.PELSATRA.Negocio
         //obtem especie por código
         public static Especie Obter(int codEspecie)
         {
-            // Throws when the code is not in the cache, including species saved after the cache
-            // was filled.
+            // Throws when the code is not in the cache; Grava resets the cache, so species it saves
+            // are found once the next call reloads it.
             return BuscarTodos().First(x => x.Codigo == codEspecie);
         }
 
@@ -69,9 +69,9 @@ namespace VistoriaPro.PELSATRA.Negocio
         {
             if (_todos == null)
             {
-                // Assigned before the query runs, so a failed load leaves an empty list that is
-                // never reloaded.
-                _todos = new List<Especie>();
+                // Assigned only after the query succeeds, so a failed load is retried on the next
+                // call.
+                List<Especie> todos = new List<Especie>();
 
                 using (VistoriaProDataContext dc = new VistoriaProDataContext())
                 {
@@ -79,10 +79,11 @@ namespace VistoriaPro.PELSATRA.Negocio
                                 orderby e.Nome
                                 select e;
 
-                    _todos.AddRange(from item in query
+                    todos.AddRange(from item in query
                                     select new Especie(item));
 
                 }
+                _todos = todos;
             }
 
             return _todos;
@@ -109,6 +110,7 @@ namespace VistoriaPro.PELSATRA.Negocio
                         esp.Persiste(e);
                     }
                     dc.SubmitChanges();
+                    _todos = null;
                 }
             }
         }

@@ -7,8 +7,8 @@ namespace VistoriaPro.PELSATRA.Negocio
     public class GrupoTipoVeiculo
     {
         /// <summary>
-        /// Cache filled on the first BuscarTodos call and never cleared here, so rows written later
-        /// by Grava stay invisible until the process restarts.
+        /// Cache filled on the first BuscarTodos call; Grava resets it after writing, so the next
+        /// call reloads and sees the new rows.
         /// </summary>
         private static List<GrupoTipoVeiculo> _todos;
 
@@ -53,13 +53,14 @@ namespace VistoriaPro.PELSATRA.Negocio
         {
             if (_todos == null)
             {
-                _todos = new List<GrupoTipoVeiculo>();
+                var todos = new List<GrupoTipoVeiculo>();
                 using (VistoriaProDataContext context = new VistoriaProDataContext())
                 {
-                    _todos.AddRange(context.GrupoTipoVeiculos
+                    todos.AddRange(context.GrupoTipoVeiculos
                         .OrderBy(c => c.Nome)
                         .Select(item => new GrupoTipoVeiculo(item)));
                 }
+                _todos = todos;
             }
             return _todos;
         }
@@ -89,6 +90,7 @@ namespace VistoriaPro.PELSATRA.Negocio
                         grupoTipo.Persiste(existeGTV);
                     }
                     context.SubmitChanges();
+                    _todos = null;
                 }
             }
         }

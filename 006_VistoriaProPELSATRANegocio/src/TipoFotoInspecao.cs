@@ -69,13 +69,14 @@ namespace VistoriaPro.PELSATRA.Negocio
         }
 
         /// <summary>
-        /// Copies the key, name and flags onto a database row that the caller tracks. DataCriacao
-        /// and DataAlteracao are not written here.
+        /// Copies the key, name, dates and flags onto a database row that the caller tracks.
         /// </summary>
         private void Persiste(Negocio.Persistencia.TipoFotoInspecao d)
         {
             d.CodTipoFotoInspecao = Codigo;
             d.Nome = Nome;
+            d.DataCriacao = DataCriacao;
+            d.DataAlteracao = DataAlteracao;
             d.UsaCI = UsaCI;
             d.UsaCIDERMG = UsaCIDERMG;
             d.UsaCIPP = UsaCIPP;
@@ -214,19 +215,20 @@ namespace VistoriaPro.PELSATRA.Negocio
         /// <summary>
         /// The first call loads every type, sorted by name, into a static list. Later calls return
         /// that same list instance without reading the database again, so table changes made after
-        /// the first call, including those made by Grava, do not show up here. Callers that modify
-        /// the returned list also change what later callers receive.
+        /// the first call do not show up here, except that Grava resets the list so the next call
+        /// reloads it. Callers that modify the returned list also change what later callers receive.
         /// </summary>
         public static List<TipoFotoInspecao> BuscarTodos()
         {
             if (_todos == null)
             {
-                _todos = new List<TipoFotoInspecao>();
+                var todos = new List<TipoFotoInspecao>();
 
                 using (var db = new Negocio.Persistencia.VistoriaProDataContext())
-                    _todos.AddRange(from d in
+                    todos.AddRange(from d in
                                         db.TipoFotoInspecaos.OrderBy(d => d.Nome)
                                     select new TipoFotoInspecao(d));
+                _todos = todos;
             }
 
             return _todos;
@@ -263,6 +265,7 @@ namespace VistoriaPro.PELSATRA.Negocio
                     }
 
                     db.SubmitChanges();
+                    _todos = null;
                 }
         }
     }

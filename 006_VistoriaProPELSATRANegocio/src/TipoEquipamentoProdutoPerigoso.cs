@@ -5,44 +5,6 @@ using VistoriaPro.PELSATRA.Negocio.Persistencia;
 
 namespace VistoriaPro.PELSATRA.Negocio
 {
-    public class TentativaConsultaBIN
-    {
-        public int CodConsultaBIN { get; set; }
-        public string Chassi { get; set; }
-        public string Motor { get; set; }
-        public DateTime DataHora { get; set; }
-        public short Numero { get; set; }
-
-        public TentativaConsultaBIN()
-        {
-        }
-
-        public TentativaConsultaBIN(PELSATRA.Servicos.UGC.TentativaConsultaBIN x)
-        {
-            Chassi = x.Chassi;
-            DataHora = x.DataHora;
-            Motor = x.Motor;
-            Numero = x.Numero;
-            CodConsultaBIN = x.CodConsultaBIN;
-        }
-
-        public static System.Collections.Generic.List<TentativaConsultaBIN> ListarTentativasConsultaBIN(int codConsultaBIN)
-        {
-            var wdata = Servicos.WSEnvioUGC.ListaTentativaConsultaBIN(codConsultaBIN);
-            return wdata.Select(x => new TentativaConsultaBIN(x)).ToList();
-        }
-
-        /// <summary>
-        /// Reuses the BIN attempt type for national registry attempts; the argument keeps the same
-        /// name but is passed to a different service call.
-        /// </summary>
-        public static System.Collections.Generic.List<TentativaConsultaBIN> ListarTentativasConsultaRENAVAMSCLV(int codConsultaBIN)
-        {
-            var wdata = Servicos.WSEnvioUGC.ListaTentativaConsultaRENAVAMSCLV(codConsultaBIN);
-            return wdata.Select(x => new TentativaConsultaBIN(x)).ToList();
-        }
-    }
-
     public class TipoEquipamentoProdutoPerigoso
     {
         private static System.Collections.Generic.List<TipoEquipamentoProdutoPerigoso> _todos;
@@ -93,9 +55,8 @@ namespace VistoriaPro.PELSATRA.Negocio
 
         public static System.Collections.Generic.List<TipoEquipamentoProdutoPerigoso> BuscarTodos()
         {
-            // The catalogue is loaded from the database once per process and then served from
-            // memory; rows saved later by Grava are not seen here until the process restarts,
-            // because _todos is never cleared.
+            // The catalogue is loaded from the database once and then served from memory; Grava
+            // resets _todos after saving, so the next call reloads and sees the new rows.
             if (_todos == null)
             {
                 var lista = new System.Collections.Generic.List<TipoEquipamentoProdutoPerigoso>();
@@ -137,6 +98,7 @@ namespace VistoriaPro.PELSATRA.Negocio
                     // All inserts and updates are submitted together at the end, so nothing is
                     // written unless the loop finishes.
                     c.SubmitChanges();
+                    _todos = null;
                 }
             }
         }
