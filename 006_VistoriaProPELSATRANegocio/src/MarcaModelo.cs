@@ -159,10 +159,8 @@ namespace VistoriaPro.PELSATRA.Negocio
                         dc.MarcaModelos.InsertAllOnSubmit(list.Take(500));
                         dc.SubmitChanges();
                     }
+                    _todos = null;
                 }
-
-                if (_todos != null)
-                    BuscarTodosPersistencia();
             }
         }
         #endregion
