@@ -297,6 +297,7 @@ namespace VistoriaPro.PELSATRA.Negocio
 				Instancia.NomeUsuarioPortal = "Off";
 				Instancia.CPFUsuarioPortal = "12345678909";
 				Instancia.Offline = true;
+				throw;
 			}
 		}
 		
