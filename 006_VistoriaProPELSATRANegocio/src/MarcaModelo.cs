@@ -154,9 +154,7 @@ namespace VistoriaPro.PELSATRA.Negocio
                     }
                     if (list.Count > 0)
                     {
-                        // At most 500 new rows are inserted per call; the rest are skipped and are
-                        // picked up by a later call with the same array.
-                        dc.MarcaModelos.InsertAllOnSubmit(list.Take(500));
+                        dc.MarcaModelos.InsertAllOnSubmit(list);
                         dc.SubmitChanges();
                     }
                     _todos = null;

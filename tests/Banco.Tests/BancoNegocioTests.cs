@@ -98,6 +98,16 @@ namespace Banco.Tests
             Assert.Equal(1000.25m, inspecao.Veiculo.Tara);
         }
 
+        [Fact]
+        public void MarcaModeloGravaTodasAsNovasDeUmaSincronizacao()
+        {
+            var novas = Enumerable.Range(5001, 501).Select(c => new VistoriaPro.PELSATRA.Servicos.UGC.MarcaModelo { Codigo = c, Nome = "MODELO " + c }).ToArray();
+
+            MarcaModelo.Grava(novas);
+
+            Assert.Equal(501, MarcaModelo.BuscarTodos().Count(m => m.Codigo > 5000));
+        }
+
         private static void Executar(string sql)
         {
             Executar(Conexoes.BaseVistoria, sql);
