@@ -60,12 +60,29 @@ namespace Banco.Tests
             {
                 con.Open();
                 new CompuCommand("INSERT INTO Cor (CodCor, Nome) VALUES (902, 'CINZA')", con).ExecInsert();
-                var transacao = new CompuCommand("DELETE FROM Cor WHERE CodCor = 902", con, con.BeginTransaction());
+                var trans = con.BeginTransaction();
+                var transacao = new CompuCommand("DELETE FROM Cor WHERE CodCor = 902", con, trans);
                 transacao.ExecDelete();
+                // Reads on the transaction's open connection leave it open for the rollback.
+                transacao.CommandText = "SELECT COUNT(*) FROM Cor WHERE CodCor = 902";
+                using (var leitor = transacao.GetReader())
+                {
+                    leitor.Read();
+                    Assert.Equal(0, leitor.GetInt32(0));
+                }
+                Assert.Empty(new Tabela("SELECT Nome FROM Cor WHERE CodCor = 902", con, trans).Ler().Rows);
                 transacao.RollBack();
 
                 Assert.Equal(1, new SqlCommand("SELECT COUNT(*) FROM Cor WHERE CodCor = 902", con).ExecuteScalar());
             }
+        }
+
+        /// <summary>A query through the protected table fill, as a class of the program's would make it.</summary>
+        private sealed class Tabela : CompuCommand
+        {
+            public Tabela(string sql, SqlConnection con, SqlTransaction trans) : base(sql, con, trans) { }
+
+            public DataTable Ler() { return GetFillDataTable("Dados"); }
         }
     }
 }

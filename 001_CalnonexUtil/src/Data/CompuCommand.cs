@@ -254,17 +254,21 @@ namespace Calnonex.Util.Data
         public SqlDataReader GetReader()
         {
 
-            this.aCmd.Connection.Open();
+            //Uma conexão já aberta, como a de uma transação, continua aberta para quem a abriu.
+            bool abrir = this.aCmd.Connection.State == ConnectionState.Closed;
+            if (abrir)
+                this.aCmd.Connection.Open();
             try
             {
 
-                return this.aCmd.ExecuteReader(CommandBehavior.CloseConnection);
+                return this.aCmd.ExecuteReader(abrir ? CommandBehavior.CloseConnection : CommandBehavior.Default);
 
             }
             catch
             {
 
-                this.aCmd.Connection.Close();
+                if (abrir)
+                    this.aCmd.Connection.Close();
                 throw;
 
             }
@@ -278,7 +282,9 @@ namespace Calnonex.Util.Data
 
             SqlDataAdapter objAdapter = new SqlDataAdapter(this.aCmd);
 
-            this.aCmd.Connection.Open();
+            bool abrir = this.aCmd.Connection.State == ConnectionState.Closed;
+            if (abrir)
+                this.aCmd.Connection.Open();
 
             try
             {
@@ -293,7 +299,8 @@ namespace Calnonex.Util.Data
 
                 objDados.Dispose();
                 objAdapter.Dispose();
-                this.aCmd.Connection.Close();
+                if (abrir)
+                    this.aCmd.Connection.Close();
 
             }//finally
 
@@ -302,7 +309,9 @@ namespace Calnonex.Util.Data
         protected DataSet GetFillDataSet(string aDataSetName)
         {
             DataSet objDataSet = new DataSet(aDataSetName);
-            this.aCmd.Connection.Open();
+            bool abrir = this.aCmd.Connection.State == ConnectionState.Closed;
+            if (abrir)
+                this.aCmd.Connection.Open();
             try
             {
                 SqlDataAdapter objAdapter = new SqlDataAdapter(this.aCmd);
@@ -314,7 +323,8 @@ namespace Calnonex.Util.Data
             finally
             {
 
-                this.aCmd.Connection.Close();
+                if (abrir)
+                    this.aCmd.Connection.Close();
 
             }//finally
         }//GetFillDataSet
