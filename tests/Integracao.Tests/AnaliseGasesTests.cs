@@ -97,11 +97,18 @@ namespace Integracao.Tests
                     "<ROW cod=\"3\" placa=\"ABC-1234\" data=\"2026-12-01T10:00:00\" equip=\"AT-1\" norma=\"Resolução 418 (Normativa 06)\" resultado=\"Reprovado\"/>" +
                     "<ROW cod=\"1\" placa=\"ABC-1234\" data=\"2026-12-01T09:00:00\" equip=\"AT-0\" norma=\"Resolução 418 (Normativa 06)\" resultado=\"Em andamento\"/>" +
                     "</ROWDATA></DATAPACKET>", latin1);
-                File.WriteAllText(Path.Combine(c.Pasta, "leituras.xml"), "<?xml version=\"1.0\" encoding=\"ISO-8859-1\"?><DATAPACKET><ROWDATA>" +
+                // Each test's readings are in its own folder, named by plate, date and time.
+                System.Action<string, string> leituras = (pasta, linhas) =>
+                {
+                    Directory.CreateDirectory(Path.Combine(c.Pasta, pasta));
+                    File.WriteAllText(Path.Combine(c.Pasta, pasta, "leituras.xml"), "<?xml version=\"1.0\" encoding=\"ISO-8859-1\"?><DATAPACKET><ROWDATA>" + linhas + "</ROWDATA></DATAPACKET>", latin1);
+                };
+                leituras("ABC-1234_p/01_12_2026_d/10_00_00_t",
                     "<ROW combust=\"Gasolina\" resultado=\"Reprovado\" ml_rpm=\"800\" ma_rpm=\"2500\" ml_hcc=\"150\" ml_coc=\"0.5\" ml_fdil=\"1.1\"/>" +
                     "<ROW combust=\"GNV\" resultado=\"Aprovado\" ml_rpm=\"790\" ml_hcc=\"80\" ma_hcc=\"40\" ml_coc=\"0.2\" ml_fdil=\"1.0\"/>" +
-                    "<ROW combust=\"GNV\"/>" +
-                    "</ROWDATA></DATAPACKET>", latin1);
+                    "<ROW combust=\"GNV\"/>");
+                leituras("XYZ-9876_p/30_11_2026_d/09_00_00_t",
+                    "<ROW combust=\"Gasolina\" resultado=\"Aprovado\" ml_rpm=\"900\" ml_hcc=\"20\" ml_coc=\"0.1\" ml_fdil=\"1.0\"/>");
 
                 var dados = FabricaIntegracao.CriaIntegracaoAnaliseGases(SistemaIntegracaoAnaliseGases.Alfatest_All_Gas_CGM, geral).Buscar("abc1234").ToList();
 

@@ -10,8 +10,8 @@ using System.Collections.Generic;
 
 namespace VistoriaPro.Integracao.AnaliseGases {
     /// <summary>
-    /// Reads exhaust-gas tests from an Alfatest XML export and from the leituras.xml file in the
-    /// same folder.
+    /// Reads exhaust-gas tests from an Alfatest XML export and the readings of the matched test
+    /// from its leituras.xml, in the test's folder beside the export.
     /// </summary>
     class BuscaAnaliseGasesAlfatest : IBuscaAnaliseGases {
         private string caminho;
@@ -35,9 +35,9 @@ namespace VistoriaPro.Integracao.AnaliseGases {
                         where x.PlacaSemMascara==placa.ToUpper()
                         select x).FirstOrDefault();
             if(teste!=null) {
-                // Every leituras.xml row that has ml_rpm is returned, mapped with the matched
-                // test's standard and equipment; rows are not filtered by that test's code.
-                string caminhoPlaca=Path.Combine(Path.GetDirectoryName(caminho), "leituras.xml");
+                // The readings are those of the matched test's folder (plate, date and time); every
+                // row that has ml_rpm is returned, mapped with that test's standard and equipment.
+                string caminhoPlaca=Path.Combine(Path.GetDirectoryName(caminho), teste.PastaPlaca, teste.PastaData, teste.PastaHora, "leituras.xml");
                 if(!File.Exists(caminhoPlaca)) return null;
                 
                 using(StreamReader sr2 = new StreamReader(caminhoPlaca, Encoding.GetEncoding("ISO-8859-1"))) {
