@@ -91,6 +91,23 @@ namespace Integracao.Tests
         }
 
         [Fact]
+        public void TecnomotorIgorComDuasOrdensDaPlacaLeAMaisNova()
+        {
+            // Either order file is the newer one in turn, whichever the folder lists first.
+            foreach (var maisNova in new[] { 1, 2 })
+                using (var c = new Cenario("pt-BR"))
+                {
+                    PastaIgor(c, 1, "ABC1234", "1.9", "1.9", "1.9", "1.9", "1.9", "1.9", "1.9", "-1", "-1", "-1");
+                    PastaIgor(c, 2, "ABC1234", "0.9", "0.9", "0.9", "0.9", "0.9", "0.9", "0.9", "-1", "-1", "-1");
+                    c.Arquivo("OS_" + maisNova + ".txt", "1;2;3;4;5;ABC1234;7;02/12/2026 10:20:30");
+
+                    var o = FabricaIntegracao.CriaIntegracaoOpacidade(SistemaIntegracaoOpacidade.TecnomotorIgor, c.Pasta).Buscar("ABC1234");
+
+                    Assert.Equal(maisNova == 1 ? 1.9m : 0.9m, o.Maximo);
+                }
+        }
+
+        [Fact]
         public void TecnomotorIgorSemLeiturasObrigatoriasDaNulo()
         {
             using (var c = new Cenario("pt-BR"))

@@ -126,8 +126,8 @@ namespace VistoriaPro.Integracao.Opacidade
 
         }
         /// <summary>
-        /// Returns the first order file for the plate whose opacity file gives a usable result.
-        /// dtCurrent is never assigned, so file dates do not change which file is picked.
+        /// Returns the result of the plate's newest order file, by the date in its first line, whose
+        /// opacity file gives a usable result.
         /// </summary>
         public Opacidade Buscar(string placa)
         {
@@ -145,13 +145,16 @@ namespace VistoriaPro.Integracao.Opacidade
                 string placaArquivo = placaArquivoOSTecnomotor(arquivo, out dt);
                 if (placa == placaArquivo && (!dtCurrent.HasValue || dtCurrent < dt))
                 {
-                    ret = opacidadeArquivoTecnomotor(path, os, placa);
-                    if (ret != null)
-                        return ret;
+                    var opacidade = opacidadeArquivoTecnomotor(path, os, placa);
+                    if (opacidade != null)
+                    {
+                        ret = opacidade;
+                        dtCurrent = dt;
+                    }
                 }
             }
 
-            return null;
+            return ret;
         }
     }
 }
