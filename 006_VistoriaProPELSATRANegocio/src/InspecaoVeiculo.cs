@@ -643,9 +643,8 @@ namespace VistoriaPro.PELSATRA.Negocio
 
         /// <summary>
         /// Replaces the vehicle data with a registry lookup result, writing fields directly so no
-        /// recalculation or year callback runs. The nested MarcaModelo, Tipo, Especie, Cor,
-        /// Combustivel and Carrocaria are dereferenced without null checks, so the result must
-        /// contain them.
+        /// recalculation or year callback runs. A nested MarcaModelo, Tipo, Especie, Cor,
+        /// Combustivel or Carrocaria that the result lacks leaves that field empty.
         /// </summary>
         public void CopiarBINSITL(VistoriaPro.PELSATRA.Servicos.UGC.ConsultaVeiculo bin)
         {
@@ -663,17 +662,17 @@ namespace VistoriaPro.PELSATRA.Negocio
 
             Chassi = bin.Chassi;
             
-            Marca = Negocio.MarcaModelo.BuscarTodos().FirstOrDefault(x => x.Codigo == bin.MarcaModelo.Codigo); 
+            Marca = Negocio.MarcaModelo.BuscarTodos().FirstOrDefault(x => x.Codigo == bin.MarcaModelo?.Codigo); 
           
-            Tipo = Negocio.TipoVeiculo.BuscarTodos().FirstOrDefault(x=> x.Codigo == bin.Tipo.Codigo);
+            Tipo = Negocio.TipoVeiculo.BuscarTodos().FirstOrDefault(x=> x.Codigo == bin.Tipo?.Codigo);
               
-            Especie = Negocio.Especie.BuscarTodos().FirstOrDefault(x=> x.Codigo == bin.Especie.Codigo);
+            Especie = Negocio.Especie.BuscarTodos().FirstOrDefault(x=> x.Codigo == bin.Especie?.Codigo);
 
-            Cor = Negocio.Cor.BuscarTodos().FirstOrDefault(x => x.Codigo == bin.Cor.Codigo);
+            Cor = Negocio.Cor.BuscarTodos().FirstOrDefault(x => x.Codigo == bin.Cor?.Codigo);
                  
-            Combustivel = Negocio.Combustivel.BuscarTodos().FirstOrDefault(x => x.Codigo == bin.Combustivel.Codigo);
+            Combustivel = Negocio.Combustivel.BuscarTodos().FirstOrDefault(x => x.Codigo == bin.Combustivel?.Codigo);
 
-            Carrocaria = Negocio.Carrocaria.BuscarTodos().FirstOrDefault(x => x.Codigo == bin.Carrocaria.Codigo);
+            Carrocaria = Negocio.Carrocaria.BuscarTodos().FirstOrDefault(x => x.Codigo == bin.Carrocaria?.Codigo);
               
             if (bin.UF != null)
             {

@@ -44,6 +44,13 @@ namespace Servicos.Tests
             var cvc = Preencher(new InspecaoCVC(Captura<InspecaoMovelCSV>()));
             cvc.BuscarBIN();
             Assert.Equal(cvc.VeiculoOriginal.PBT - cvc.VeiculoOriginal.CapacidadeCarga, cvc.VeiculoOriginal.Tara);
+            // A registry answer without a body type is copied whole, the body type left empty.
+            var semCarroceria = VistoriaPro.PELSATRA.Servicos.WSEnvioUGC.ConsultaVeiculoCVC(Placa, null);
+            semCarroceria.Carrocaria = null;
+            var veiculo = new InspecaoVeiculo();
+            veiculo.CopiarBINSITL(semCarroceria);
+            Assert.Null(veiculo.Carrocaria);
+            Assert.Equal(semCarroceria.PBT - semCarroceria.CapacidadeCarga, veiculo.Tara);
             cvc.Cidade = Municipio.BuscarMunicipio("RS", "Porto Alegre");
             cvc.AutenticarInspetor(Usuario.BuscarTodos().First());
             cvc.AutenticarResponsavelTecnico(Usuario.BuscarTodos().First());
