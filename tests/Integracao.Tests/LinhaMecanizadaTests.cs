@@ -22,6 +22,7 @@ namespace Integracao.Tests
                     "[SIDE_SLIP_AXLE1]", "SIDE_SLIP_TRACK=3.750;1.50;mm/m",
                     "[brake_axle1]", "BRAKE_SERVICE_BRAKE_BRAKEFORCE_MAX_L=x;4237;N", "brake_axle_weight=x;850;kg",
                     "[SUSPENSION_AXLE1]", "SUSPENSION_ROAD_HOLDING_MAX_L=x;60.4;%", "SUSPENSION_ROAD_HOLDING_MAX_R=x;80.6;%",
+                    "[SUSPENSION_AXLE2]", "SUSPENSION_ROAD_HOLDING_MAX_L=x;0;%", "SUSPENSION_ROAD_HOLDING_MAX_R=x;0.3;%",
                     "[BRAKE]", "BRAKE_SUMMARY_PARKING_BRAKE_BRAKING_RATIO=x;31.5;%"));
 
                 var dados = FabricaIntegracao.CriaIntegracaoLinhaMecanizada(SistemaIntegracaoLinhaMecanizada.BEISSBARTH, arquivo).Importar("");
@@ -38,6 +39,8 @@ namespace Integracao.Tests
                 Assert.Equal(31.5m, dados.EficienciaFreioEstacionamento);
                 // 60.4 and 80.6 round to 60 and 81: (81 - 60) / 81 gives 26 %.
                 Assert.Equal(26m, dados.DesequilibrioSuspensaoEixoDianteiro);
+                // Both sides of the rear axle round to 0: no imbalance.
+                Assert.Equal(0m, dados.DesequilibrioSuspensaoEixoTraseiro);
                 Assert.False(File.Exists(arquivo));
                 Assert.True(File.Exists(dados.CaminhoArquivo));
                 Assert.StartsWith("ABC1234_", Path.GetFileName(dados.CaminhoArquivo));

@@ -159,8 +159,8 @@ namespace VistoriaPro.Integracao.LinhaMecanizada {
 
         /// <summary>
         /// Both sides are rounded before comparing. For example, left 60.4 and right 80.6 become 60
-        /// and 81, and (81-60)/81*100 ≈ 25.9 rounds to 26. If both sides are 0, the division by
-        /// zero throws.
+        /// and 81, and (81-60)/81*100 ≈ 25.9 rounds to 26. If both sides round to 0, the result is
+        /// 0.
         /// </summary>
         private decimal? CalcularResultadoSuspensaoEixo(decimal?esquerda, decimal?direita) {
             if(esquerda.HasValue && direita.HasValue) {
@@ -168,7 +168,7 @@ namespace VistoriaPro.Integracao.LinhaMecanizada {
                 decimal dir=Math.Round(direita.Value);
                 decimal maior=(esq>=dir?esq:dir);
                 decimal menor=(esq<dir?esq:dir);
-                decimal resultado=Math.Round(((maior-menor)/maior)*100);
+                decimal resultado=maior!=0 ? Math.Round(((maior-menor)/maior)*100) : 0;
                 return resultado;
             }
             return null;
