@@ -465,7 +465,7 @@ namespace VistoriaPro.PELSATRA.Negocio
             i.QuantidadeCIPP = QuantidadeCIPP;
             i.QuantidadeSelo = QuantidadeSelo;
             i.QuantidadePlaca = QuantidadePlaca;
-            i.UsuarioNome = "CALNONEXTESTE";
+            i.UsuarioNome = Programa.Instancia.NomeUsuarioPortal;
             i.TipoEmissao = "R";
             return i;
         }

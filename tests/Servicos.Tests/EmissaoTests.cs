@@ -146,6 +146,7 @@ namespace Servicos.Tests
             glp.ConfirmarRecebimentoNumeracaoGLP(ordem, "CIV", 101, 110);
             var confirmada = Assert.Single(InspecaoGLPFracionado.ListarSolicitacoesNumeracaoGLP(null, null, ordem));
             Assert.Equal(new[] { 101, 110 }, new[] { confirmada.NumeroInicialRecebido, confirmada.NumeroFinalRecebido });
+            Assert.Equal(Programa.Instancia.NomeUsuarioPortal, confirmada.UsuarioNome);
 
             glp.CancelarNumeracaoGLP(ordem, "Pedido em duplicidade");
             Assert.Empty(InspecaoGLPFracionado.ListarSolicitacoesNumeracaoGLP(null, null, ordem));
