@@ -20,7 +20,7 @@ namespace CalnonexUtil.Tests
         {
             var d = new CompuDateTime();
             Assert.Equal(new DateTime(2024, 3, 5), d.RecuperaData("05MAR", 2024));
-            Assert.Equal("5MAR", d.TransformaData(new DateTime(2024, 3, 5)));
+            Assert.Equal("05MAR", d.TransformaData(new DateTime(2024, 3, 5)));
             Assert.Equal("12:30", d.InsereDoisPontos("1230"));
             Assert.Equal(90, CompuDateTime.DateDiff("m", new DateTime(2024, 1, 1, 10, 0, 0), new DateTime(2024, 1, 1, 11, 30, 0)));
             Assert.Equal(31, CompuDateTime.DateDiff("d", new DateTime(2024, 1, 1), new DateTime(2024, 2, 1)));

@@ -171,7 +171,7 @@ namespace Calnonex.Util.Date
 
             }
 
-            string stData = dteData.Day + strMes;
+            string stData = dteData.Day.ToString("00") + strMes;
 
             return stData;
         }//TransformaData
