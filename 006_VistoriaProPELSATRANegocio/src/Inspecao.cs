@@ -381,10 +381,9 @@ namespace VistoriaPro.PELSATRA.Negocio
             }
         }
 
-        public void CopiarInspetorInspecaoMovel(InspecaoMovelCSV inspecaoMovel, Usuario inspecaoInspetor)
+        public Usuario CopiarInspetorInspecaoMovel(InspecaoMovelCSV inspecaoMovel, Usuario inspecaoInspetor)
         {
-            // The assignment changes only the local parameter, so the caller's variable and this
-            // object are left unchanged.
+            // Returns the inspection's inspector, or the capture's when the inspection has none.
             if (inspecaoInspetor == null)
             {
                 if (inspecaoMovel.Inspetor != null)
@@ -392,6 +391,7 @@ namespace VistoriaPro.PELSATRA.Negocio
                     inspecaoInspetor = inspecaoMovel.Inspetor;
                 }
             }
+            return inspecaoInspetor;
         }
 
         #endregion

@@ -60,7 +60,10 @@ namespace Servicos.Tests
             var inspetor = Usuario.BuscarTodos().First();
             captura.AutenticarInspetor(inspetor);
 
-            Assert.Equal(inspetor.Codigo, new InspecaoMovelCSV(captura.Codigo).Inspetor.Codigo);
+            var reaberta = new InspecaoMovelCSV(captura.Codigo);
+            Assert.Equal(inspetor.Codigo, reaberta.Inspetor.Codigo);
+            // An inspection with no inspector takes the capture's.
+            Assert.Same(reaberta.Inspetor, new InspecaoCSV().CopiarInspetorInspecaoMovel(reaberta, null));
         }
 
         [Fact]
