@@ -18,6 +18,7 @@ namespace Calnonex.Util.Net.LDAP
         String strLocalPath;
         String strUserName;
         String strUserPwd;
+        String strUserPath;
 
         /// <summary>
         /// Construtor.
@@ -154,8 +155,8 @@ namespace Calnonex.Util.Net.LDAP
                 return false;
             }
 
-            //Update the new path to the user in the directory. 
-            strDomainpath = result.Path;
+            //Keeps the path to the user in the directory; the domain path stays the domain's.
+            strUserPath = result.Path;
 
 
         }
